@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BloodSplattrAlpha : MonoBehaviour {
+
+	// Use this for initialization
+    private Image _img;
+    private float temp = 2f;
+    void Start()
+    {
+        _img = gameObject.GetComponent<Image>();
+
+    }
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        if(_img!=null)
+        {
+            // Starts a two second fade to transparent each frame; the object is destroyed once the
+            // two second timer below runs out.
+            _img.CrossFadeAlpha(0.0f, 2.0f, true);
+            // The check runs before the decrement, so destruction lands on the frame after temp
+            // reaches zero.
+            if(temp<=0f)
+            {
+                Destroy(gameObject);
+            }
+            temp -= Time.deltaTime;
+        }
+	}
+
+}
