@@ -2,17 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 	/// <summary>
-	/// XML layout for saved tanks: each Tankdata becomes a "Tank" element under a "Tankcontainer"
-	/// root.
-	/// </summary>
-	[XmlRoot("Tankcontainer")]
-	public class TankContainer
-	{
-		[XmlElement("Tank")]
-		public List<Tankdata> tankobj = new List<Tankdata>();
-	}
-	
-	/// <summary>
 	/// One saved tank; the element names here are the file format, so renaming them breaks existing
 	/// saves.
 	/// </summary>

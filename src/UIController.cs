@@ -480,6 +480,7 @@ public class UIController : MonoBehaviour
     }
     public void largeparticaloff()
     {
+        largeparticalon = false;
     }
 
     /// <summary>
