@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -83,5 +84,121 @@ public class MenuTests : GameTest
         back.croosit();
         Host.Step();
         Assert.True(temp == null);
+    }
+
+    [Fact]
+    public void SceneButtonsLoadTheirScene()
+    {
+        void Loads(Action press, string scene)
+        {
+            press();
+            Host.Step();
+            Assert.Equal(scene, Application.loadedLevelName);
+        }
+        Loads(() => Add<PlayScenechange>().Play(), "menusafterstart");
+        Loads(() => Add<Sceneplayback>().backtoScreen1(), "beforestart");
+        Loads(() => Add<skip>().skiptoscreen1(), "menusafterstart");
+        Loads(() => Add<backtoscreen1>().backtoScreen1(), "beforestart");
+        Loads(() => Add<Startmission>().missionstart(), "tank game");
+
+        GamePlayScene.Sound();
+        var canvas = new GameObject("Canvas", typeof(RectTransform));
+        var start = Add<StartGamescript>();
+        Host.Step();
+        start.PlayGame();
+        Assert.Same(canvas.transform, GameObject.Find("Splashscreen(Clone)").transform.parent);
+        Host.Step(1f, 9);
+        Assert.Equal("tank game", Application.loadedLevelName);
+        Host.Step(1f, 1);
+        Assert.Equal("GamePlay", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void QuitButtonsAskTheApplicationToQuit()
+    {
+        Add<Confirmexit>().Exitconfirmation();
+        Add<QuitYEs>().YesButton();
+        Add<disablescreen>().applicationclose();
+        Add<screenhandler>().confirmquit();
+        Assert.Equal(4, Logged("Application.Quit"));
+    }
+
+    [Fact]
+    public void StoreLinksOpenTheirPages()
+    {
+        var links = Add<openurl>();
+        links.game1();
+        links.game2();
+        links.game3();
+        var menu = Add<screenhandler>();
+        menu.RateusButton();
+        menu.MoreGamesButton();
+        Assert.Equal(3, Host.Logs.GetRange(0, 3).Distinct().Count(l => l.StartsWith("Application.OpenURL https://play.google.com/store/apps/details?id=")));
+        Assert.Equal(1, Logged("Application.OpenURL " + GameRecord.rateUs));
+        Assert.Equal(1, Logged("Application.OpenURL " + GameRecord.moreGames));
+    }
+
+    [Fact]
+    public void SoundAndMusicSettingsFlipAndTheSoundManagerFollowsThem()
+    {
+        var manager = GamePlayScene.Sound().GetComponent<SoundManager>();
+        var menu = Add<Settingmenu>();
+        var ticks = Add<musicandsoundscript>();
+        Host.Step();
+        Assert.False(menu.soundimage.gameObject.activeSelf);
+        Assert.True(ticks.tick1.activeSelf && ticks.tick2.activeSelf);
+
+        menu.SoundOn();
+        menu.MusicOn();
+        Assert.Equal((0, 0), (GameRecord.sound, GameRecord.Music));
+        Assert.True(menu.soundimage.gameObject.activeSelf && menu.musicimage.gameObject.activeSelf);
+        Host.Step();
+        Assert.Equal((0f, 0f), (manager.sound.volume, manager.music.volume));
+
+        ticks.sound();
+        ticks.music();
+        Assert.Equal((1, 1), (GameRecord.sound, GameRecord.Music));
+        Host.Step();
+        Assert.Equal((1f, 1f), (manager.sound.volume, manager.music.volume));
+        GameRecord.isGamePause = true;
+        Host.Step();
+        Assert.Equal((0f, 0f), (manager.sound.volume, manager.music.volume));
+
+        Assert.True(GameConstants.SoundEnabled && GameConstants.MusicEnabled);
+        GameConstants.MusicEnabled = false;
+        Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.Key_Music));
+        Assert.Same(GameConstants.instance, GameConstants.instance);
+    }
+
+    [Fact]
+    public void OneSoundManagerOutlivesSceneLoadsAndPlaysEachClip()
+    {
+        var kept = GamePlayScene.Sound();
+        Application.LoadLevel("menusafterstart");
+        Host.Step();
+        Assert.True(kept);
+        var second = new GameObject("SoundManager").AddComponent<SoundManager>();
+        Host.Step();
+        Assert.True(second == null);
+
+        var manager = kept.GetComponent<SoundManager>();
+        manager.sound.played.Clear();
+        manager.Firefunc(); manager.Tankenginefunc(); manager.Rotationfunc(); manager.Explosionfunc();
+        manager.OnButtonClick(); manager.PlayMusic(); manager.enemybulletexplosion(); manager.bulletcashing();
+        manager.purchased(); manager.enemybulletfired(); manager.finished();
+        Assert.Equal(new[] { manager.fire, manager.tankenginesound, manager.rotationsound, manager.explosion,
+            manager.buttonclick, manager.backgroundmusic, manager.enemyexplosion, manager.bulletaddition,
+            manager.purchasedsound, manager.enemybulletthus, manager.victorysound }, manager.sound.played);
+    }
+
+    [Fact]
+    public void SpawnPointGizmosAreYellowSpheresAndWhiteWhenSelected()
+    {
+        var point = Add<DrawGizmos>();
+        point.transform.position = new Vector3(1, 2, 3);
+        Host.Send(point.gameObject, "OnDrawGizmos");
+        Host.Send(point.gameObject, "OnDrawGizmosSelected");
+        Assert.Equal((new Vector3(1, 2, 3), 1f, Color.yellow), Host.Spheres[0]);
+        Assert.Equal(Color.white, Host.Spheres[1].color);
     }
 }
