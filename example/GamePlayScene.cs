@@ -43,7 +43,8 @@ public static class GamePlayScene
     {
         var tank = Host.Prefab("TankPrefab", "Prefabs/TankPrefab_" + GameRecord.SelectedTank);
         tank.tag = "PlayerTank";
-        Child(tank, "FirstPersonCamera", new Vector3(0, 2, 0), "firepoint").AddComponent<Camera>();
+        // The third-person view shows first; toggle_camera swaps the two.
+        Child(tank, "FirstPersonCamera", new Vector3(0, 2, 0), "firepoint").AddComponent<Camera>().enabled = false;
         Child(tank, "ThirdPersonCamera", new Vector3(0, 2, 0), "Thirdpersonfirepoint").AddComponent<Camera>();
         var shell = Host.Prefab("Shell");
         shell.AddComponent<bullet>();

@@ -129,8 +129,8 @@ public class MatchTests : GameTest
         Object.FindObjectOfType<toggle_camera>().isbuttonpressed();
         Host.Step();
         Assert.True(GameRecord.firstpersononly && !GameRecord.firstandthirdperson);
-        Assert.False(GameObject.FindGameObjectWithTag("firepoint").GetComponent<Camera>().enabled);
-        Assert.True(thirdPerson.GetComponent<Camera>().enabled && panel.canvas_tank.activeSelf);
+        Assert.True(GameObject.FindGameObjectWithTag("firepoint").GetComponent<Camera>().enabled && panel.canvas_tank.activeSelf);
+        Assert.False(thirdPerson.GetComponent<Camera>().enabled);
     }
 
     [Fact]
@@ -523,5 +523,12 @@ public class MatchTests : GameTest
         Host.Step(1 / 30f, 25);
         Assert.False(blast);
         Assert.True(flame.flame.activeSelf);
+    }
+
+    [Fact]
+    public void TheStartPlaysLevelOneToItsStageClear()
+    {
+        Program.Main();
+        Assert.Equal((2, 2, 2), (Object.FindObjectOfType<UIController>().enemyKilled, GameRecord.Totalenemy, GameRecord.Openedlevel));
     }
 }
