@@ -66,10 +66,10 @@ public class bulletssellandpurchase : MonoBehaviour {
             bullet3.gameObject.SetActive(true);
         }
 
-        // All three unit prices are read from bulletprice1.
+        // Each ammunition type has its own unit price.
         totalbulletvalue1 = GameRecord.bulletprice1;
-		totalbulletvalue2 = GameRecord.bulletprice1;
-		totalbulletvalue3 = GameRecord.bulletprice1;
+		totalbulletvalue2 = GameRecord.bulletprice2;
+		totalbulletvalue3 = GameRecord.bulletprice3;
       
 
     }

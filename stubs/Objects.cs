@@ -42,8 +42,6 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; internal set; }
 
-        public GameObject() : this("New Game Object") { }
-
         /// <summary>Typeof(RectTransform) among the components gives the object a RectTransform, as UI objects have.</summary>
         public GameObject(string name, params Type[] components)
         {

@@ -64,12 +64,12 @@ public class MissionTests : GameTest
     [Fact]
     public void TheUpgradeLevelPanelShowsLevelOneThenTheChosenLevel()
     {
-        GameRecord.Openedlevel = 3;
         var panel = Add<Tankupdateselection>();
-        panel.map1levels = new[] { null, new GameObject("1", typeof(Image)), new GameObject("4", typeof(Image)) };
+        panel.map1levels = new[] { null, new GameObject("Level1", typeof(Image)), new GameObject("Level2", typeof(Image)) };
         Host.Step();
         Assert.Equal(("2", "8", "100"), (panel.Emenycount_text.text, panel.TimeCounter_text.text, panel.RewardCounter_text.text));
-        Assert.Same(panel.levelunlock, panel.map1levels[2].GetComponent<Image>().sprite);
+        Assert.Same(panel.levelunlock, panel.map1levels[1].GetComponent<Image>().sprite);
+        Assert.Same(panel.Levelock, panel.map1levels[2].GetComponent<Image>().sprite);
 
         panel.GetlevelIndexNumber(30);
         Assert.Equal(("24", "3000"), (panel.Emenycount_text.text, panel.RewardCounter_text.text));

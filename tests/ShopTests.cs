@@ -124,10 +124,10 @@ public class ShopTests : GameTest
         shop.addition2();
         shop.addition3(); shop.sub3(); shop.sub3();
         Host.Step();
-        Assert.Equal(("3", "3", "0", "300"), (shop.totalbullets1.text, shop.totalbullets2.text, shop.totalbullets3.text, shop.totalbulletpricetext.text));
+        Assert.Equal(("3", "3", "0", "180", "330"), (shop.totalbullets1.text, shop.totalbullets2.text, shop.totalbullets3.text, shop.bullet2quantitypricetext.text, shop.totalbulletpricetext.text));
 
         shop.purchased();
-        Assert.Equal((2200, 3, 3, 6), (GameRecord.silverCoins, GameRecord.bulletcount1, GameRecord.bulletcount2, GameRecord.Totalcomsumablebullet));
+        Assert.Equal((2170, 3, 3, 6), (GameRecord.silverCoins, GameRecord.bulletcount1, GameRecord.bulletcount2, GameRecord.Totalcomsumablebullet));
         Host.Step();
         Assert.Equal("0", shop.Totalbulletscount.text);
     }
