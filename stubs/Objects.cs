@@ -27,7 +27,11 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Host.Clone(original, position, rotation);
         public static T Instantiate<T>(T original) where T : Object => (T)Host.Clone(original, null, null);
         /// <summary>Removes the object, with its children, at the end of the frame.</summary>
-        public static void Destroy(Object obj) => Host.doomed.Add(obj);
+        public static void Destroy(Object obj)
+        {
+            if (obj) Host.doomed.Add(obj);
+        }
+
         public static void DontDestroyOnLoad(Object obj) => Host.Root((obj as GameObject) ?? ((Component)obj).gameObject).keep = true;
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object FindObjectOfType(Type type) =>
