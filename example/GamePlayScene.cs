@@ -78,6 +78,8 @@ public static class GamePlayScene
         foreach (var g in new[] { effects.particals1, effects.particals2, effects.particals3, effects.smallexplosion, effects.largeexplosion })
             g.AddComponent<EllipsoidParticleEmitter>();
         new GameObject("Tankpoint");
+        new GameObject("Tankpoint2");
+        new GameObject("Tankpoint3");
         for (int i = 0; i < 36; i++)
             new GameObject("Wall") { tag = "enviroment", transform = { position = Quaternion.Euler(0, 10 * i, 0) * new Vector3(0, 0, 150) } }
                 .AddComponent<Collider>().radius = 15;

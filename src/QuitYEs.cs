@@ -23,9 +23,10 @@ public class QuitYEs : MonoBehaviour {
     }
         public void NoButton()
         {
-            // Rebuilds the main screen that QuitScreen destroyed, then this confirmation panel
-            // removes itself.
+            // Rebuilds the main screen that QuitScreen destroyed, under the name QuitScreen and
+            // Changingscreens look up, then this confirmation panel removes itself.
             GameObject _new = Instantiate(Resources.Load("Screen1"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+            _new.name = "Screen1";
 
             _new.transform.parent = GameObject.Find("Canvas").transform;
             _new.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);

@@ -63,7 +63,7 @@ public class Shaking : MonoBehaviour {
 		while (shakeDuration > 0.01f)
 		{
 
-			Vector3 rotationAmount = Random.insideUnitSphere;
+			Vector3 rotationAmount = Random.insideUnitSphere * shakeAmount;
 			rotationAmount.z = 0;//Don't change z axis so the screen doesn't tilt
 			
 			// Fraction of the shake left: 0.5 s of a 2 s shake gives 0.25.

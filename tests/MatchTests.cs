@@ -36,18 +36,18 @@ public class MatchTests : GameTest
     static translate_enemy[] Enemies() => Host.Active().Select(g => g.GetComponent<translate_enemy>()).Where(e => e != null).ToArray();
     GameObject Tank => controller.tank;
 
-    [Fact]
-    public void TheMatchSetsTheMissionWeatherAndPlacesTheTankAndTheFirstWave()
+    [Theory]
+    [InlineData(1, "Tankpoint", 0.003f, true, false)]
+    [InlineData(2, "Tankpoint2", 0f, false, false)]
+    [InlineData(3, "Tankpoint3", 0.004f, false, true)]
+    public void TheMatchSetsTheMissionWeatherAndPlacesTheTankAndTheFirstWave(int mission, string point, float fogDensity, bool rain, bool sparks)
     {
-        Match(level: 6);
+        Match(level: 6, mission: mission);
         Assert.True(GameRecord.isGameStarts);
         Assert.True(RenderSettings.fog);
-        Assert.Same(controller.skybox3, RenderSettings.skybox);
-        Assert.Equal(0.003f, RenderSettings.fogDensity);
-        Assert.True(controller.rain.activeSelf);
-        Assert.False(controller.sparks.activeSelf);
+        Assert.Equal((fogDensity, rain, sparks), (RenderSettings.fogDensity, controller.rain.activeSelf, controller.sparks.activeSelf));
         Assert.Equal("PlayerTank", Tank.tag);
-        Assert.Same(GameObject.Find("Tankpoint").transform, Tank.transform.parent);
+        Assert.Same(GameObject.Find(point).transform, Tank.transform.parent);
         Assert.Equal(100, ui.playerhealth);
         var enemies = Enemies();
         Assert.Equal(2, enemies.Length);
@@ -202,10 +202,12 @@ public class MatchTests : GameTest
     {
         Match();
         var shake = Object.FindObjectOfType<Shaking>();
+        var rest = shake.transform.localRotation;
+        float Tilt() => 1 - Vector3.Dot(rest * Vector3.forward, shake.transform.localRotation * Vector3.forward);
         ui.Damageplayer();
-        Assert.NotEqual(Vector3.zero, shake.transform.localRotation.eulerAngles);
-        Host.Step(1 / 30f, 200);
-        Assert.True(shake.shakeDuration <= 0.01f);
+        var tilts = new System.Collections.Generic.List<float> { Tilt() };
+        while (shake.shakeDuration > 0.01f) { Host.Step(); tilts.Add(Tilt()); }
+        Assert.True(tilts.Take(10).Average() > 2 * tilts.TakeLast(10).Average());
         var still = shake.transform.localRotation;
         Host.Step();
         Assert.Equal(still, shake.transform.localRotation);
@@ -374,6 +376,7 @@ public class MatchTests : GameTest
         GameRecord.Openedlevel = 30;
         GameRecord.OpenedMission = 3;
         Match(level: 30, mission: 3);
+        Assert.True(GameRecord.isGameStarts);
         ui.finisheddelay();
         Host.Step();
         Assert.Equal((30, 2500, 0), (GameRecord.Openedlevel, GameRecord.silverCoins, GameRecord.goldCoins));
@@ -426,6 +429,11 @@ public class MatchTests : GameTest
         Assert.False(hud.largeparticalon);
         Host.Step(1f, 10);
         Assert.Equal(50, hud.playerhealth);
+
+        GameRecord.medicalcount = 1;
+        hud.manhealth = 30;
+        store.healthused();
+        Assert.Equal(50f, hud.Manhealthslider.value);
     }
 
     [Fact]

@@ -42,7 +42,6 @@ public class MenuTests : GameTest
     [InlineData(typeof(movetoprovision), "provisionpage", "Storeprovision", "MainMenufullandfinal")]
     [InlineData(typeof(playmeny), "Playmenu", "MainMenu", null)]
     [InlineData(typeof(QuitScreen), "Quiting", "Quit", "Screen1")]
-    [InlineData(typeof(QuitYEs), "NoButton", "Screen1", null)]
     public void PageButtonsOpenTheirPageUnderCanvasInPlaceOfTheOldOne(Type script, string button, string page, string replaced)
     {
         GamePlayScene.Sound();
@@ -58,6 +57,30 @@ public class MenuTests : GameTest
 
         Assert.Same(canvas.transform, GameObject.Find(page + "(Clone)").transform.parent);
         Assert.True(old == null);
+    }
+
+    [Fact]
+    public void QuitNoAndQuitAgainLeaveOneQuitPanelAndNoMainScreen()
+    {
+        var canvas = new GameObject("Canvas", typeof(RectTransform));
+        GamePlayScene.Child(canvas, "Screen1", Vector3.zero);
+        Host.Prefab("Screen1", "Screen1");
+        Host.Prefab("Quit", "Quit").AddComponent<QuitYEs>();
+        var quit = Add<QuitScreen>();
+        Host.Step();
+
+        Host.Send(quit.gameObject, "Quiting");
+        Host.Step();
+        Host.Send(GameObject.Find("Quit(Clone)"), "NoButton");
+        Host.Step();
+        Assert.Same(canvas.transform, GameObject.Find("Screen1").transform.parent);
+        Assert.Null(GameObject.Find("Quit(Clone)"));
+
+        Host.Send(quit.gameObject, "Quiting");
+        Host.Step();
+        Assert.Single(canvas.transform.children, t => t.gameObject.name == "Quit(Clone)");
+        Assert.Null(GameObject.Find("Screen1"));
+        Assert.DoesNotContain(Host.Logs, l => l.Contains("Exception"));
     }
 
     [Fact]
