@@ -33,7 +33,7 @@ public static class Program
             bool onEnemy = aim.color.r == 1 && aim.color.g == 0;
             if (onEnemy == turning)
             {
-                if (turning) controller.isrotateleftrealease(); else controller.isrotateleftpress();
+                if (turning) controller.isrotaterightrealease(); else controller.isrotaterightpress();
                 turning = !turning;
             }
             if (onEnemy && ui.firebutton.activeSelf) ui.Fire_Button();

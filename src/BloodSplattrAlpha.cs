@@ -9,7 +9,12 @@ public class BloodSplattrAlpha : MonoBehaviour {
     void Start()
     {
         _img = gameObject.GetComponent<Image>();
-
+        // Starts a two second fade to transparent once; the object is destroyed once the two
+        // second timer below runs out.
+        if(_img!=null)
+        {
+            _img.CrossFadeAlpha(0.0f, 2.0f, true);
+        }
     }
 	
 	// Update is called once per frame
@@ -17,9 +22,6 @@ public class BloodSplattrAlpha : MonoBehaviour {
     {
         if(_img!=null)
         {
-            // Starts a two second fade to transparent each frame; the object is destroyed once the
-            // two second timer below runs out.
-            _img.CrossFadeAlpha(0.0f, 2.0f, true);
             // The check runs before the decrement, so destruction lands on the frame after temp
             // reaches zero.
             if(temp<=0f)

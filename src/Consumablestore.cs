@@ -73,9 +73,9 @@ public class Consumablestore : MonoBehaviour {
         if(GameRecord.medicalcount!=0)
         {
             GameRecord.medicalcount--;
-            // Same rule with a step of 20: 70 becomes 90 and the crew slider follows, 95 is left as
-            // is, and the item is still spent.
-            if (_referenceuicontroller.manhealth <= 90) {
+            // Same rule with a step of 20, so only at 80 or below: 70 becomes 90 and the crew slider
+            // follows, 85 is left as is, and the item is still spent.
+            if (_referenceuicontroller.manhealth <= 80) {
                 _referenceuicontroller.manhealth = 20 + _referenceuicontroller.manhealth;
                 _referenceuicontroller.Manhealthslider.value = _referenceuicontroller.manhealth;
             }

@@ -95,8 +95,7 @@ public class Enemycontroller : MonoBehaviour
     /// </summary>
     int GetEnemyPosIndex()
     {
-        // The availability flag is taken from the last slot only, so a wave can retry on a full
-        // array; more than 9 enemies in one wave would spin without end.
+        // More than 9 enemies in one wave clear the slots again mid-wave.
         ResetPosArray();
         int temp = Random.Range(1, 10);
         if (isSlotAvailable)
@@ -111,8 +110,8 @@ public class Enemycontroller : MonoBehaviour
         }
         else
         {
-            // When slots are marked full, every slot is cleared so the next wave can reuse all
-            // nine points.
+            // When every slot is taken, all are cleared so the wave can go on over all nine
+            // points.
             for (int i = 1; i < enemyPosAvailable.Length; i++)
             {
                 enemyPosAvailable[i] = 0;
@@ -124,7 +123,7 @@ public class Enemycontroller : MonoBehaviour
         }
     }
     /// <summary>
-    /// Each iteration overwrites isSlotAvailable, so the final value reflects only slot 9.
+    /// isSlotAvailable is true while any of slots 1 to 9 is free.
     /// </summary>
     void ResetPosArray()
     {
@@ -133,6 +132,7 @@ public class Enemycontroller : MonoBehaviour
             if (enemyPosAvailable[i] == 0)
             {
                 isSlotAvailable = true;
+                break;
             }
             else
             {
@@ -232,26 +232,26 @@ public class Enemycontroller : MonoBehaviour
     }
 
     /// <summary>
-    /// Counts a death. A new wave spawns only after a full wave has died, and only when the level
-    /// total divides evenly by the wave size. Example: with 12 total and 4 per wave, deaths 4 and 8
-    /// spawn new waves and death 12 clears the stage.
+    /// Counts a death. A new wave spawns after a full wave has died, and the death that reaches the
+    /// level total clears the stage. Example: with 12 total and 4 per wave, deaths 4 and 8 spawn new
+    /// waves and death 12 clears the stage.
     /// </summary>
     public void EnemyDied()
     {
         currentEnemies = currentEnemies + 1;
         die++;
         die1++;
-        if (die == GameRecord.Enemyperwave && (totalenemy % GameRecord.Enemyperwave == 0))
+        if (die == GameRecord.Enemyperwave || currentEnemies == totalEnemiesinlevel)
         {
             die = 0;
             if (currentEnemies == totalEnemiesinlevel)
             {
-                // stageclear is reached only when the running death count equals the level total
-                // at the end of a wave.
+                // stageclear is reached when the running death count equals the level total.
                 _refUIcontroller.stageclear();
             }
             else
             {
+                enemyPosAvailable = new int[10];
                 Generate_enemy();
 
             }

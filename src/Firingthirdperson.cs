@@ -20,7 +20,7 @@ public class Firingthirdperson : MonoBehaviour
     void Start()
     {
         fireparticalsystem.gameObject.SetActive(false);
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
         cam = GameObject.FindGameObjectWithTag("Thirdpersonfirepoint").GetComponent<Camera>();
         camfirstperson = GameObject.FindGameObjectWithTag("firepoint").GetComponent<Camera>();
     }

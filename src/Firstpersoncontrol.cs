@@ -27,10 +27,10 @@ public class Firstpersoncontrol : MonoBehaviour
 
     /// <summary>
     /// The touch area covers the left 85% of the screen. Touches in the right 15% do not rotate the
-    /// view. This is a field initializer, so it uses the screen size at object creation and does
-    /// not track later resolution changes.
+    /// view. It is set in Start, so it uses the screen size then and does not track later
+    /// resolution changes.
     /// </summary>
-    Rect rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
+    Rect rectRotate;
 
     /// <summary>
     /// Get inches of the Mobile Device
@@ -68,7 +68,7 @@ public class Firstpersoncontrol : MonoBehaviour
 
                     // Yaw is applied before pitch so that pitch happens around the already-turned
                     // local right axis.
-                    transform.rotation = originalRotation * xQuaternion * yQuaternion;
+                    transform.localRotation = originalRotation * xQuaternion * yQuaternion;
 
                 }
                 else if (axes == RotationAxes.MouseX)
@@ -76,14 +76,14 @@ public class Firstpersoncontrol : MonoBehaviour
                     rotationX += Input.GetAxis("Mouse X") * sensitivityX;
                     rotationX = ClampAngle(rotationX, minimumX, maximumX);
                     Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
-                    transform.rotation = originalRotation * xQuaternion;
+                    transform.localRotation = originalRotation * xQuaternion;
                 }
                 else
                 {
                     rotationY += Input.GetAxis("Mouse Y") * sensitivityY;
                     rotationY = ClampAngle(rotationY, minimumY, maximumY);
                     Quaternion yQuaternion = Quaternion.AngleAxis(-rotationY, Vector3.right);
-                    transform.rotation = originalRotation * yQuaternion;
+                    transform.localRotation = originalRotation * yQuaternion;
                 }
             }
         }
@@ -99,7 +99,7 @@ public class Firstpersoncontrol : MonoBehaviour
                         // sensitivity/13 times deltaTime times 10. Example: at 60 fps with
                         // sensitivity 15, a 10 px move gives about 1.9 degrees, while the other
                         // branch gives 10 times 15/11, about 13.6 degrees.
-                        if (Application.platform == RuntimePlatform.Android && DeviceDiagonalSizeInInches() > 6.5f)
+                        if (Application.platform == RuntimePlatform.Android && Screen.dpi > 0 && DeviceDiagonalSizeInInches() > 6.5f)
                         {
                             rotationX += Input.GetTouch(i).deltaPosition.x * (sensitivityX / 13f) * Time.deltaTime * 10f;
                             rotationY += Input.GetTouch(i).deltaPosition.y * (sensitivityY / 13f) * Time.deltaTime * 10f;
@@ -114,21 +114,21 @@ public class Firstpersoncontrol : MonoBehaviour
                         Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
                         Quaternion yQuaternion = Quaternion.AngleAxis(rotationY, -Vector3.right);
 
-                        // Touch sets localRotation and mouse sets world rotation; both start from
-                        // the local rotation captured in Start.
+                        // Touch and mouse both set localRotation, starting from the local rotation
+                        // captured in Start.
                         transform.localRotation = originalRotation * xQuaternion * yQuaternion;
                     }
                     else if (axes == RotationAxes.MouseX)
                     {
-                        // The single-axis touch modes use the full sensitivity with no divisor.
-                        rotationX += Input.GetTouch(i).deltaPosition.x * sensitivityX;
+                        // The single-axis touch modes use the same divisor as the small-screen path.
+                        rotationX += Input.GetTouch(i).deltaPosition.x * (sensitivityX / 11F);
                         rotationX = ClampAngle(rotationX, minimumX, maximumX);
                         Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
                         transform.localRotation = originalRotation * xQuaternion;
                     }
                     else
                     {
-                        rotationY += Input.GetTouch(i).deltaPosition.y * sensitivityY;
+                        rotationY += Input.GetTouch(i).deltaPosition.y * (sensitivityY / 11F);
                         rotationY = ClampAngle(rotationY, minimumY, maximumY);
                         Quaternion yQuaternion = Quaternion.AngleAxis(-rotationY, Vector3.right);
                         transform.localRotation = originalRotation * yQuaternion;
@@ -144,6 +144,7 @@ public class Firstpersoncontrol : MonoBehaviour
         // All rotation is relative to this starting orientation, so rotationX and rotationY of 0
         // mean the initial pose.
         originalRotation = transform.localRotation;
+        rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
     }
 
     /// <summary>

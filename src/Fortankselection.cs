@@ -94,7 +94,7 @@ public class Fortankselection : MonoBehaviour {
         // Either reference may be null, which is why TankBuy and the button handlers check before
         // each use.
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
       
         // index still holds its initial 1 here, so this block fills the widgets for tank 1. From
         // base 50 the sliders read 70, 65, 62 and 64, and the protection label uses offset 10, so
@@ -367,9 +367,8 @@ public class Fortankselection : MonoBehaviour {
                 shoot_Slider_text.text = (Tank2 + 12).ToString();
                 fire_Slider_text.text = (Tank2 + 14).ToString();
                 tankprice_text.text = price2.ToString();
-                // Tank 2 stores its bare base, 55, as TankSpeed while its speed slider shows 70.
-                // The other tanks store base plus 15.
-                GameRecord.TankSpeed = Tank2;
+                // Like every tank, tank 2 stores its displayed speed, base plus 15, as TankSpeed.
+                GameRecord.TankSpeed = Tank2 + 15;
                 GameRecord.Tankhealth = 100;
                 // temp follows index, so Tankselected stores the tank now on screen.
                 temp = index;
@@ -452,7 +451,7 @@ public class Fortankselection : MonoBehaviour {
             // tank 1, in Start. A change to one tank's stats has to be made in every copy.
             if (index == 1)
             {
-                protection_Slider.value = Tank1;
+                protection_Slider.value = Tank1 + 20;
                 speed_Slider.value = Tank1 + 15;
                 shoot_Slider.value = Tank1 + 12;
                 fire_Slider.value = Tank1 + 14;
@@ -476,7 +475,7 @@ public class Fortankselection : MonoBehaviour {
                 shoot_Slider_text.text = (Tank2 + 12).ToString();
                 fire_Slider_text.text = (Tank2 + 14).ToString();
                 tankprice_text.text = price2.ToString();
-                GameRecord.TankSpeed = Tank2;
+                GameRecord.TankSpeed = Tank2 + 15;
                 GameRecord.Tankhealth = 100;
                 temp = index;
             }

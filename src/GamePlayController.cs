@@ -90,7 +90,7 @@ public class GamePlayController : MonoBehaviour
         
 
 		//getting reference to SoundManager
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
 		// Deactivates every mission except index 0, then turns on the selected one;
 		// SelectedMIssion must be a valid index into missions.
@@ -224,14 +224,14 @@ public class GamePlayController : MonoBehaviour
                 }
                 if (isrotateleft == true)
                 {
-                   tank.transform.Rotate(0, ((speed * 3.0f) * Time.deltaTime), 0);
+                   tank.transform.Rotate(0, (-(speed) * 3.0f) * Time.deltaTime, 0);
                     particalon = true; 
                     arrowroatetleft = true; 
                     beltmove = true;
                 }
                 if (isrotateright == true)
                 {
-                    tank.transform.Rotate(0, (-(speed) * 3.0f) * Time.deltaTime, 0);
+                    tank.transform.Rotate(0, ((speed * 3.0f) * Time.deltaTime), 0);
                     particalon = true; 
                     arrowrotateright = true; 
                     beltmove = true;
@@ -418,7 +418,7 @@ public class GamePlayController : MonoBehaviour
 		_new.transform.localRotation = Quaternion.identity;
 		GameObject _obj = GameObject.Find("Tankpoint");
 		// Returns the spawn point's Tankclass, adding one if it is missing.
-		Tankclass _tank = _obj.GetComponent<Tankclass>() ?? _obj.AddComponent<Tankclass>();
+		Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 		return (_tank);
 		}
 
@@ -432,7 +432,7 @@ public class GamePlayController : MonoBehaviour
 			
 			_new.transform.localRotation = Quaternion.identity;
 			GameObject _obj = GameObject.Find("Tankpoint2");
-			Tankclass _tank = _obj.GetComponent<Tankclass>() ?? _obj.AddComponent<Tankclass>();
+			Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 			return (_tank);
 		}
 
@@ -446,7 +446,7 @@ public class GamePlayController : MonoBehaviour
 			
 			_new.transform.localRotation = Quaternion.identity;
 			GameObject _obj = GameObject.Find("Tankpoint3");
-			Tankclass _tank = _obj.GetComponent<Tankclass>() ?? _obj.AddComponent<Tankclass>();
+			Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 			return (_tank);
 		}
 
@@ -456,7 +456,7 @@ public class GamePlayController : MonoBehaviour
 		
 		_new.transform.localRotation = Quaternion.identity;
 		GameObject _objr = GameObject.Find("Tankpoint");
-		Tankclass _tankr = _objr.GetComponent<Tankclass>() ?? _objr.AddComponent<Tankclass>();
+		Tankclass _tankr = _objr.GetComponent<Tankclass>() ? _objr.GetComponent<Tankclass>() : _objr.AddComponent<Tankclass>();
 		return (_tankr);
     }
 
@@ -480,7 +480,7 @@ public class GamePlayController : MonoBehaviour
        
         _new.transform.localRotation = Quaternion.identity;
         GameObject _obj = GameObject.Find("Tankpoint");
-        Tankclass _tank = _obj.GetComponent<Tankclass>() ?? _obj.AddComponent<Tankclass>();
+        Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 
         return (_tank);
     }

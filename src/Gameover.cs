@@ -13,7 +13,7 @@ public class Gameover : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 	
 	}
 	

@@ -78,14 +78,12 @@ public class Movment_Control : MonoBehaviour {
 
                   
 
-                    transform.Rotate(0,speed*3*Time.deltaTime,0);
+                    transform.Rotate(0,-speed*3*Time.deltaTime,0);
                 }
                 else if(isrotateright)
                 {
                     Debug.Log("rr");
-                    // Not scaled by deltaTime: 0.4 degrees per frame, so the turn rate depends on
-                    // frame rate, unlike rotate-left.
-                    transform.Rotate(0, -speedr*4, 0);
+                    transform.Rotate(0, speed *3* Time.deltaTime, 0);
                 }
             }
         }

@@ -57,12 +57,12 @@ public class SaveData {
     static TankContainer LoadTank(string path)
     {
         XmlSerializer serializer = new XmlSerializer(typeof(TankContainer));
-        FileStream stream = new FileStream(path, FileMode.Open);
+        using FileStream stream = new FileStream(path, FileMode.Open);
         XmlReaderSettings settings = new XmlReaderSettings();
         // DTDs are rejected and external entities are not resolved while reading the file.
         settings.DtdProcessing = DtdProcessing.Prohibit;
         settings.XmlResolver = null;
-        XmlReader reader = XmlReader.Create(stream, settings);
+        using XmlReader reader = XmlReader.Create(stream, settings);
         TankContainer container = serializer.Deserialize(reader) as TankContainer;
         reader.Close();
         stream.Close();

@@ -12,7 +12,7 @@ public class Settingmenu : MonoBehaviour {
 
 	SoundManager _refSoundManager;
 	void Start () {
-		_refSoundManager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+		_refSoundManager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
 		// A value of 0 means off, and the overlay image is shown.
 		if(GameRecord.sound == 0)

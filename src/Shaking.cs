@@ -82,7 +82,7 @@ public class Shaking : MonoBehaviour {
 			}
 			yield return null;
 		}
-		
+		transform.localRotation = startRot;
 		isRunning = false;
 		
 	}

@@ -90,8 +90,8 @@ public class SoundManager : MonoBehaviour {
     }
 	public void PlayMusic()
 	{
-		// Background music goes through the sound source, not the music source.
-		sound.PlayOneShot (backgroundmusic);
+		// Background music goes through the music source, so the music setting sets its volume.
+		music.PlayOneShot (backgroundmusic);
 	}
 	public void enemybulletexplosion()
 	{

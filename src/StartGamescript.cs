@@ -10,16 +10,11 @@ public class StartGamescript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		_referenceforsoundmanager =  GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+		_referenceforsoundmanager =  GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 		_refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement> ();
 
 	}
 	public void PlayGame(){
-		if(_referenceforsoundmanager != null)
-		{
-			// The click sound is played twice in a row.
-			_referenceforsoundmanager.OnButtonClick ();
-		}
 		if(_referenceforsoundmanager != null)
 		{
 			_referenceforsoundmanager.OnButtonClick ();

@@ -27,7 +27,7 @@ public class Tankselector : MonoBehaviour
 		
 		// The click handlers check this reference for null, so the buttons still work without
 		// playing a sound.
-		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 		_fortankselection = FindObjectOfType<Fortankselection>();
 		leftbutton.gameObject.SetActive(false);
 		GameObject[] tankprefabs = Resources.LoadAll<GameObject>("MenutanksPrefabs");  //tank prefab fro showroom
@@ -39,10 +39,10 @@ public class Tankselector : MonoBehaviour
 			_instantiatedtankpefab.transform.localPosition=new Vector3(0f, 1f, 0f);
 			Tanklist.Add(_instantiatedtankpefab);
 			_instantiatedtankpefab.SetActive(false);
-			Tanklist[index].gameObject.SetActive(true);
 			
 
 		}
+		Tanklist[index].gameObject.SetActive(true);
 		
 		
 	}

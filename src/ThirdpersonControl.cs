@@ -45,16 +45,16 @@ public class ThirdpersonControl: MonoBehaviour
                         rotationY = ClampAngle(rotationY, minimumY, maximumY);
                         Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
                         Quaternion yQuaternion = Quaternion.AngleAxis(rotationY, -Vector3.right);
-                        // The offsets are applied on top of the starting rotation, so the stored
-                        // angles stay relative to it.
-                        transform.rotation = originalRotation * xQuaternion * yQuaternion;
+                        // The offsets are applied on top of the starting local rotation, so the
+                        // stored angles stay relative to it.
+                        transform.localRotation = originalRotation * xQuaternion * yQuaternion;
                     }
                     else if (axes == RotationAxes.MouseX)
                     {
                         rotationX += Input.GetAxis("Mouse X") * sensitivityX;
                         rotationX = ClampAngle(rotationX, minimumX, maximumX);
                         Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
-                        transform.rotation = originalRotation * xQuaternion;
+                        transform.localRotation = originalRotation * xQuaternion;
                     }
                     else
                     {
@@ -63,7 +63,7 @@ public class ThirdpersonControl: MonoBehaviour
                         // The sign is flipped here rather than on the axis, which is the same turn
                         // as the -Vector3.right axis above.
                         Quaternion yQuaternion = Quaternion.AngleAxis(-rotationY, Vector3.right);
-                        transform.rotation = originalRotation * yQuaternion;
+                        transform.localRotation = originalRotation * yQuaternion;
                     }
                 }
             }
@@ -82,7 +82,7 @@ public class ThirdpersonControl: MonoBehaviour
                                 // Large Android screens get a divisor of 5 rather than 11, so each
                                 // pixel of drag turns more. With 15 sensitivity that is 3 degrees
                                 // per pixel instead of about 1.36.
-                                if (Application.platform == RuntimePlatform.Android && DeviceDiagonalSizeInInches() > 6.5f)
+                                if (Application.platform == RuntimePlatform.Android && Screen.dpi > 0 && DeviceDiagonalSizeInInches() > 6.5f)
                                 {
                                     rotationX += Input.GetTouch(i).deltaPosition.x * (sensitivityX / 5);
                                     rotationY += Input.GetTouch(i).deltaPosition.y * (sensitivityY / 5);
@@ -97,20 +97,19 @@ public class ThirdpersonControl: MonoBehaviour
                                 rotationY = ClampAngle(rotationY, minimumY, maximumY);
                                 Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
                                 Quaternion yQuaternion = Quaternion.AngleAxis(rotationY, -Vector3.right);
-                                // This sets localRotation while the mouse path sets world
-                                // rotation. They agree only when the object has no rotated parent.
+                                // Touch and mouse both set localRotation.
                                 transform.localRotation = originalRotation * xQuaternion * yQuaternion;
                             }
                             else if (axes == RotationAxes.MouseX)
                             {
-                                rotationX += Input.GetTouch(i).deltaPosition.x * (sensitivityX);
+                                rotationX += Input.GetTouch(i).deltaPosition.x * (sensitivityX / 11);
                                 rotationX = ClampAngle(rotationX, minimumX, maximumX);
                                 Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
                                 transform.localRotation = originalRotation * xQuaternion;
                             }
                             else
                             {
-                                rotationY += Input.GetTouch(i).deltaPosition.y * (sensitivityY);
+                                rotationY += Input.GetTouch(i).deltaPosition.y * (sensitivityY / 11);
                                 rotationY = ClampAngle(rotationY, minimumY, maximumY);
                                 Quaternion yQuaternion = Quaternion.AngleAxis(-rotationY, Vector3.right);
                                 transform.localRotation = originalRotation * yQuaternion;
@@ -146,14 +145,15 @@ public class ThirdpersonControl: MonoBehaviour
 
 	/// <summary>
 	/// The left 85 percent of the screen takes rotate touches, leaving the right strip for buttons.
-	/// The size is read once, when the component is created.
+	/// The size is read once, when the component starts.
 	/// </summary>
-	private Rect rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
+	private Rect rectRotate;
 
 	void Start()
 	{
         time = GameRecord.time; 
 		originalRotation = transform.localRotation;
+		rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
 	}
 
     /// <summary>

@@ -42,7 +42,7 @@ public class UIController : MonoBehaviour
         firebutton = GameObject.FindGameObjectWithTag("firebutton");
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
         _refshaking = FindObjectOfType<Shaking>();
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
         // The starting count is the total allowance minus what was already spent. Update
         // overwrites it with the count for the selected ammo type.
         Rmainingbullets.text = (GameRecord.Totalcomsumablebullet - GameRecord.ingamebulletconsumbed).ToString();
@@ -348,13 +348,11 @@ public class UIController : MonoBehaviour
                         }
                         if (Manhealthslider.value <= 50)
                         {
-                            // The crew bar color also checks tank health, so the crew color
-                            // depends on both bars.
-                            if (Manhealthslider.value <= 50 && slectedtankslider.value >= 25)
+                            if (Manhealthslider.value <= 50 && Manhealthslider.value >= 25)
                             {
                                 Manhealthslider.fillRect.GetComponent<Image>().color = Color.magenta;
                             }
-                            else if (Manhealthslider.value < 25 && slectedtankslider.value >= 10)
+                            else if (Manhealthslider.value < 25 && Manhealthslider.value >= 10)
                             {
                                 Manhealthslider.fillRect.GetComponent<Image>().color = Color.red;
                             }
@@ -402,11 +400,11 @@ public class UIController : MonoBehaviour
                         }
                         if (Manhealthslider.value <= 50)
                         {
-                            if (Manhealthslider.value <= 50 && slectedtankslider.value >= 25)
+                            if (Manhealthslider.value <= 50 && Manhealthslider.value >= 25)
                             {
                                 Manhealthslider.fillRect.GetComponent<Image>().color = Color.blue;
                             }
-                            else if (Manhealthslider.value < 25 && slectedtankslider.value >= 10)
+                            else if (Manhealthslider.value < 25 && Manhealthslider.value >= 10)
                             {
                                 Manhealthslider.fillRect.GetComponent<Image>().color = Color.red;
                             }
@@ -453,11 +451,11 @@ public class UIController : MonoBehaviour
                     }
                     if (Manhealthslider.value <= 50)
                     {
-                        if (Manhealthslider.value <= 50 && slectedtankslider.value >= 25)
+                        if (Manhealthslider.value <= 50 && Manhealthslider.value >= 25)
                         {
                             Manhealthslider.fillRect.GetComponent<Image>().color = Color.blue;
                         }
-                        else if (Manhealthslider.value < 25 && slectedtankslider.value >= 10)
+                        else if (Manhealthslider.value < 25 && Manhealthslider.value >= 10)
                         {
                             Manhealthslider.fillRect.GetComponent<Image>().color = Color.red;
                         }

@@ -11,7 +11,7 @@ public class backtotankselection : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
     }
 
     /// <summary>

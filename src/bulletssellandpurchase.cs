@@ -47,7 +47,7 @@ public class bulletssellandpurchase : MonoBehaviour {
     // Use this for initialization
     void Start () 
 	{
-        _refsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _refsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
 

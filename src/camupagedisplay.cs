@@ -25,7 +25,7 @@ public class camupagedisplay : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
         _fortankselection = FindObjectOfType<Fortankselection>();
 
         // The left button starts hidden because browsing begins at the first page.
@@ -45,11 +45,9 @@ public class camupagedisplay : MonoBehaviour {
             Tanklist.Add(instance);
             instance.SetActive(false);
 
-            // Runs on every pass of the loop. It needs at least two prefabs; on the first pass the
-            // list holds one entry unless Tanklist already had items in the Inspector.
-            Tanklist[1].gameObject.SetActive(true);
-
         }
+        // Runs once every prefab is in the list; it needs at least two entries.
+        Tanklist[1].gameObject.SetActive(true);
 
     }
 

@@ -52,7 +52,7 @@ public class consumablevalue : MonoBehaviour {
 	{
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
 
-        _refsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _refsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
         // Unit prices are read once at start. Later changes to GameRecord do not show on this page
         // until it is opened again.
@@ -94,8 +94,9 @@ public class consumablevalue : MonoBehaviour {
         totalpaymenttext.text = totalpaymentvalue.ToString();
 
 
-        // Holding the A key clears every saved PlayerPrefs value while this page is open.
-        if(Input.GetKey(KeyCode.A))
+        // In the Windows editor only, holding the A key clears every saved PlayerPrefs value while
+        // this page is open.
+        if(Application.platform == RuntimePlatform.WindowsEditor && Input.GetKey(KeyCode.A))
         {
             PlayerPrefs.DeleteAll();
         }

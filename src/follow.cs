@@ -49,8 +49,8 @@ public class follow : MonoBehaviour {
 	// Update is called once per frame
 	void LateUpdate () {
 
-        // Runs only during active play. It zeroes the rotation each frame, so the yaw from
-        // SetValues lasts only until the next LateUpdate.
+        // Runs only during active play. Each frame the object takes the camera's yaw with no
+        // pitch or roll.
         if (GameRecord.isGameStarts && GameRecord.isGamePause==false && GameRecord.isGameOver==false && GameRecord.isGameComplete==false)
         {
 				/// <summary>
@@ -59,9 +59,9 @@ public class follow : MonoBehaviour {
 				yRotation = Camerathirdperson.transform.eulerAngles.y;
 
 				/// <summary>
-				/// Reset this object's rotation
+				/// Apply camera rotation value to that object
 				/// </summary>
-				transform.eulerAngles = new Vector3 (0, 0, 0);
+				transform.eulerAngles = new Vector3 (0, yRotation, 0);
 
 		}
 

@@ -19,9 +19,10 @@ public class lookat : MonoBehaviour {
         Ray ray = thirdpersoncamera.ScreenPointToRay(new Vector2(Screen.width / 2, Screen.height / 2));
 
 
-        // The return value is not checked. If nothing is hit, hit.point stays at its default
-        // value.
-        Physics.Raycast(ray, out hit);
-        transform.LookAt(hit.point);
+        // If nothing is hit, the object looks along the ray.
+        if (Physics.Raycast(ray, out hit))
+            transform.LookAt(hit.point);
+        else
+            transform.LookAt(transform.position + ray.direction);
     }
 }

@@ -48,7 +48,7 @@ public class stageclearscreen : MonoBehaviour
     void Start()
     {
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
-        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        _referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
         _refenemycontroller = FindObjectOfType<Enemycontroller>();
         GameRecord.firstpersononly = false;
         _referenceUIcontroller = FindObjectOfType<UIController>();
@@ -76,9 +76,6 @@ public class stageclearscreen : MonoBehaviour
         else if (GameRecord.Selectedlevel == GameRecord.totalLevels)
         {
             Debug.Log("Congratulations!! all missions and their levels are completed !!");
-            // Clearing the last level returns here, before any label is filled or any coin is
-            // awarded.
-            return;
         }
         Rmainingbullets.text = (GameRecord.Totalcomsumablebullet - GameRecord.ingamebulletconsumbed).ToString();
         // The destroyed-tanks label shows Enemycontroller.currentEnemies as it stands when this

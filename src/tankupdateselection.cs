@@ -33,14 +33,14 @@ public class Tankupdateselection : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Reaching the first level of the next mission moves OpenedMission forward and hides the
-		// finished map. This only fires on exactly that level.
-		if (GameRecord.Openedlevel == GameRecord.LevelsPerMission + 1) {
-			GameRecord.OpenedMission = 1;
+		// Reaching the next mission moves OpenedMission forward and hides the finished map; both
+		// checks can pass, and the later one wins.
+		if (GameRecord.Openedlevel >= GameRecord.LevelsPerMission + 1) {
+			GameRecord.OpenedMission = 2;
 			map1.gameObject.SetActive(false);
 		}
-		if (GameRecord.Openedlevel == GameRecord.LevelsPerMission *2 + 1) {
-			GameRecord.OpenedMission = 2;
+		if (GameRecord.Openedlevel >= GameRecord.LevelsPerMission *2 + 1) {
+			GameRecord.OpenedMission = 3;
 			map2.gameObject.SetActive(false);
 		}
 		LevelContainer levels = LevelContainer.Load(path);
@@ -64,7 +64,7 @@ public class Tankupdateselection : MonoBehaviour {
 			map1levels[i].GetComponent<Image>().sprite = Levelock;
 		}
 	}
-	if (GameRecord.OpenedMission == 1) {
+	if (GameRecord.OpenedMission <= 2) {
 			for (int S=1; S < map2levels.Length; S++) {
 			// Map 2 icon S stands for level S + LevelsPerMission: with 10 per mission, icon 3 is
 			// level 13.
@@ -74,7 +74,7 @@ public class Tankupdateselection : MonoBehaviour {
 				map2levels [S].GetComponent<Image> ().sprite = Levelock;
 					}
 				}
-			} else if (GameRecord.OpenedMission == 2) {
+			} else if (GameRecord.OpenedMission == 3) {
 			for (int S=1; S < map3levels.Length; S++) {
 				if ((S + GameRecord.LevelsPerMission *2 ) <= GameRecord.Openedlevel) {
 					map3levels [S].GetComponent<Image> ().sprite = levelunlock;

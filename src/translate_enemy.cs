@@ -45,7 +45,7 @@ public class translate_enemy : MonoBehaviour {
 		// Fixed random offset, up to 25 units on X and Z, added to every bullet's target, so shots
 		// land near the player rather than on it.
 		newposition = new Vector3(UnityEngine.Random.Range (-25f, 25f), 0, UnityEngine.Random.Range (-25f, 25f));
-		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
 		_refenemycontroller = FindObjectOfType<Enemycontroller>();
 		_refUIcontroller = FindObjectOfType<UIController> ();

@@ -68,7 +68,7 @@ public class MatchTests : GameTest
         controller.isforwardrelease();
         controller.isrotateleftpress();
         Host.Step(1 / 30f, 30);
-        Assert.Equal(24f, Tank.transform.eulerAngles.y, 2);
+        Assert.Equal(336f, Tank.transform.eulerAngles.y, 2);
         Assert.Equal(8f, Tank.transform.position.x, 3);
         Assert.True(effects.rl.activeSelf && !effects.f.activeSelf);
         controller.isrotateleftrealease();
@@ -88,7 +88,11 @@ public class MatchTests : GameTest
         drive.isforwardrelease();
         drive.isrotaterightpress();
         Host.Step(1 / 30f, 10);
-        Assert.Equal(356f, drive.transform.eulerAngles.y, 2);
+        Assert.Equal(10f, drive.transform.eulerAngles.y, 2);
+        drive.isrotaterightrealease();
+        drive.isrotateleftpress();
+        Host.Step(1 / 30f, 20);
+        Assert.Equal(350f, drive.transform.eulerAngles.y, 2);
 
         var knob = Add<joymovment>();
         knob.buttonpressedleftforward();
@@ -163,6 +167,13 @@ public class MatchTests : GameTest
             thirdPerson.istriggerpressed();
             Host.Step();
             Assert.Equal(30f, thirdPerson.transform.eulerAngles.y, 2);
+
+            Application.platform = RuntimePlatform.Android;
+            Host.Axes.Clear();
+            thirdPerson.axes = ThirdpersonControl.RotationAxes.MouseX;
+            Host.Touches.Add(new Touch { position = new Vector2(100, 100), deltaPosition = new Vector2(11, 0) });
+            Host.Step();
+            Assert.Equal(45f, thirdPerson.transform.eulerAngles.y, 2);
         }
         finally
         {
@@ -193,8 +204,13 @@ public class MatchTests : GameTest
         Assert.Equal(10f, spinner.transform.eulerAngles.y, 2);
         Assert.Equal(260f, wheel.transform.eulerAngles.z, 2);
         Assert.Equal(5f, mouse.transform.eulerAngles.y, 2);
+        Assert.Equal(90f, yaw.transform.eulerAngles.y, 2);
         yaw.SetValues();
         Assert.Equal(90f, yaw.transform.eulerAngles.y, 2);
+
+        target.GetComponent<Collider>().enabled = false;
+        Host.Step();
+        Assert.Equal(90f, aim.transform.eulerAngles.y, 2);
     }
 
     [Fact]
@@ -208,9 +224,8 @@ public class MatchTests : GameTest
         var tilts = new System.Collections.Generic.List<float> { Tilt() };
         while (shake.shakeDuration > 0.01f) { Host.Step(); tilts.Add(Tilt()); }
         Assert.True(tilts.Take(10).Average() > 2 * tilts.TakeLast(10).Average());
-        var still = shake.transform.localRotation;
         Host.Step();
-        Assert.Equal(still, shake.transform.localRotation);
+        Assert.Equal(rest, shake.transform.localRotation);
     }
 
     [Fact]
@@ -303,6 +318,17 @@ public class MatchTests : GameTest
         Host.Step(1 / 30f, 70);
         Assert.False(splatter);
         Assert.Equal(Color.green, ui.slectedtankslider.fillRect.GetComponent<Image>().color);
+
+        var sound = GameObject.FindGameObjectWithTag("SoundManager").GetComponent<SoundManager>();
+        sound.sound.played.Clear();
+        enemy.hitingplayer();
+        Host.Step(1 / 30f, 40);
+        Assert.Single(sound.sound.played, c => c == sound.enemyexplosion);
+        sound.gameObject.SetActive(false);
+        enemy.hitingplayer();
+        Host.Step(1 / 30f, 40);
+        sound.gameObject.SetActive(true);
+        Assert.Equal(85, ui.playerhealth);
     }
 
     [Theory]
@@ -348,6 +374,28 @@ public class MatchTests : GameTest
     }
 
     [Fact]
+    public void EachWaveStandsOnFreePointsAndAShortLastWaveStillClears()
+    {
+        Match(level: 26, mission: 3);
+        var seen = new System.Collections.Generic.HashSet<translate_enemy>();
+        for (int wave = 0; wave < 4; wave++)
+        {
+            if (wave > 0)
+            {
+                for (int i = 0; i < 6; i++) waves.EnemyDied();
+                Host.Step();
+            }
+            var fresh = Enemies().Where(seen.Add).ToList();
+            Assert.Equal(6, fresh.Select(e => e.transform.position).Distinct().Count());
+        }
+
+        waves.totalEnemiesinlevel = 21;
+        for (int i = 0; i < 3; i++) waves.EnemyDied();
+        Host.Step(1f, 3);
+        Assert.True(ui.stageclearpopup.activeSelf);
+    }
+
+    [Fact]
     public void StageClearUnlocksTheNextLevelAndMissionAndPaysItsCoins()
     {
         GameRecord.Openedlevel = 10;
@@ -371,15 +419,18 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void ClearingTheLastLevelPaysNothingMoreAndHomeGoesToTheMenu()
+    public void ClearingTheLastLevelPaysItsCoinsAndHomeGoesToTheMenu()
     {
         GameRecord.Openedlevel = 30;
         GameRecord.OpenedMission = 3;
+        GameRecord.GameReward = 3000;
         Match(level: 30, mission: 3);
         Assert.True(GameRecord.isGameStarts);
         ui.finisheddelay();
+        ui.Timerperlevel = 2f;
         Host.Step();
-        Assert.Equal((30, 2500, 0), (GameRecord.Openedlevel, GameRecord.silverCoins, GameRecord.goldCoins));
+        Assert.Equal((30, 5500, 40), (GameRecord.Openedlevel, GameRecord.silverCoins, GameRecord.goldCoins));
+        Assert.Equal("5500", ui.stageclearpopup.GetComponent<stageclearscreen>().TotalSilverCredittext.text);
         ui.stageclearpopup.GetComponent<stageclearscreen>().Homebutton();
         Host.Step();
         Assert.Equal("menusafterstart", Application.loadedLevelName);
@@ -437,7 +488,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void ConsumablesAreSpentOnlyWhenOwnedAndHealOnlyAtNinetyOrBelow()
+    public void ConsumablesAreSpentOnlyWhenOwnedAndHealOnlyUpToAHundred()
     {
         var hud = Hud();
         var store = Add<Consumablestore>();

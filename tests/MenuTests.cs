@@ -206,12 +206,14 @@ public class MenuTests : GameTest
 
         var manager = kept.GetComponent<SoundManager>();
         manager.sound.played.Clear();
+        manager.music.played.Clear();
         manager.Firefunc(); manager.Tankenginefunc(); manager.Rotationfunc(); manager.Explosionfunc();
         manager.OnButtonClick(); manager.PlayMusic(); manager.enemybulletexplosion(); manager.bulletcashing();
         manager.purchased(); manager.enemybulletfired(); manager.finished();
         Assert.Equal(new[] { manager.fire, manager.tankenginesound, manager.rotationsound, manager.explosion,
-            manager.buttonclick, manager.backgroundmusic, manager.enemyexplosion, manager.bulletaddition,
+            manager.buttonclick, manager.enemyexplosion, manager.bulletaddition,
             manager.purchasedsound, manager.enemybulletthus, manager.victorysound }, manager.sound.played);
+        Assert.Equal(new[] { manager.backgroundmusic }, manager.music.played);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -74,5 +75,14 @@ public class MissionTests : GameTest
         panel.GetlevelIndexNumber(30);
         Assert.Equal(("24", "3000"), (panel.Emenycount_text.text, panel.RewardCounter_text.text));
         Assert.False(panel.Gotomission.gameObject.activeSelf);
+
+        GameRecord.Openedlevel = 12;
+        GameRecord.OpenedMission = 2;
+        var later = Add<Tankupdateselection>();
+        later.map2levels = new[] { null, new GameObject("Level11", typeof(Image)), new GameObject("Level12", typeof(Image)), new GameObject("Level13", typeof(Image)) };
+        Host.Step();
+        Assert.Equal(2, GameRecord.OpenedMission);
+        Assert.False(later.map1.activeSelf);
+        Assert.Equal(new[] { later.levelunlock, later.levelunlock, later.Levelock }, later.map2levels.Skip(1).Select(l => l.GetComponent<Image>().sprite));
     }
 }

@@ -13,7 +13,7 @@ public class ShopTests : GameTest
         var shop = Add<Fortankselection>();
         Host.Step();
         shop.Forward_Button();
-        Assert.Equal(("4000", 70f, "65"), (shop.tankprice_text.text, shop.speed_Slider.value, shop.protection_Slider_text.text));
+        Assert.Equal(("4000", 70f, "65", 70), (shop.tankprice_text.text, shop.speed_Slider.value, shop.protection_Slider_text.text, GameRecord.TankSpeed));
         Host.Step();
         Assert.True(shop.buybutton.activeSelf);
 
@@ -37,8 +37,12 @@ public class ShopTests : GameTest
     [Fact]
     public void ATankShortOfGoldOrTankOneOpensThePopupAndSpendsNothing()
     {
+        var sound = GameObject.FindGameObjectWithTag("SoundManager");
+        sound.SetActive(false);
         var shop = Add<Fortankselection>();
         Host.Step();
+        sound.SetActive(true);
+        Assert.Equal(65f, shop.speed_Slider.value);
         Assert.False(shop.buybutton.activeSelf);
         shop.TankBuy();
         Assert.True(shop.popup.activeSelf);
@@ -56,14 +60,11 @@ public class ShopTests : GameTest
     {
         new GameObject("Tanklist");
         new GameObject("camutanklist");
-        for (int i = 1; i <= 4; i++) Host.Prefab("MenuTank" + i, "MenutanksPrefabs/MenuTank" + i);
-        var placed = new GameObject("ShowroomTank");
-        placed.SetActive(false);
+        for (int i = 1; i <= 5; i++) Host.Prefab("MenuTank" + i, "MenutanksPrefabs/MenuTank" + i);
         var selector = Add<Tankselector>();
-        selector.Tanklist.Add(placed);
         var camouflagePage = Add<camupagedisplay>();
-        camouflagePage.Tanklist.Add(placed);
         Host.Step();
+        Assert.Equal((5, 5), (selector.Tanklist.Count, camouflagePage.Tanklist.Count));
         GameObject Shown(System.Collections.Generic.List<GameObject> list) => Assert.Single(list, t => t.activeSelf);
         Assert.Same(selector.Tanklist[1], Shown(selector.Tanklist));
         Assert.Same(camouflagePage.Tanklist[1], Shown(camouflagePage.Tanklist));
@@ -73,7 +74,7 @@ public class ShopTests : GameTest
         Assert.Same(selector.Tanklist[4], Shown(selector.Tanklist));
         Assert.False(selector.rightbutton.activeSelf);
         selector.Nextbutton();
-        Assert.Same(placed, Shown(selector.Tanklist));
+        Assert.Same(selector.Tanklist[0], Shown(selector.Tanklist));
         selector.previsiousbutton();
         Assert.Same(selector.Tanklist[4], Shown(selector.Tanklist));
         selector.popup.SetActive(true);
@@ -172,6 +173,9 @@ public class ShopTests : GameTest
         shop.purchase();
         Assert.True(shop.popup.activeSelf);
         Assert.Equal((10, 1), (GameRecord.silverCoins, GameRecord.medicalcount));
+        Host.Keys.Add(KeyCode.A);
+        Host.Step();
+        Assert.Equal(10, GameRecord.silverCoins);
     }
 
     [Fact]
