@@ -16,7 +16,6 @@ public class Enemycontroller : MonoBehaviour
     UIController _refUIcontroller;
     public int totalEnemiesinlevel = 0;
     public int currentEnemies = 0;
-    private int totalenemy;
     int die = 0;
     int die1 = 0;
     bool isSlotAvailable = false;
@@ -43,7 +42,6 @@ public class Enemycontroller : MonoBehaviour
                     GameRecord.SelectedMIssion = 1;
                     Enemeyperwave = item.Enemyperwave;
                     totalEnemiesinlevel = item.enemy;
-                    totalenemy = totalEnemiesinlevel;
                     GameRecord.Enemyperwave = Enemeyperwave;
                     GameRecord.Totalenemy = totalEnemiesinlevel;
                     Debug.Log("selected levelasasasasa" + GameRecord.Selectedlevel);
@@ -56,7 +54,6 @@ public class Enemycontroller : MonoBehaviour
                     GameRecord.SelectedMIssion = 2;
                     Enemeyperwave = item.Enemyperwave;
                     totalEnemiesinlevel = item.enemy;
-                    totalenemy = totalEnemiesinlevel;
                     GameRecord.Enemyperwave = Enemeyperwave;
                     GameRecord.Totalenemy = totalEnemiesinlevel;
                     Debug.Log("enemay" + totalEnemiesinlevel);
@@ -67,7 +64,6 @@ public class Enemycontroller : MonoBehaviour
                     GameRecord.SelectedMIssion = 3;
                     Enemeyperwave = item.Enemyperwave;
                     totalEnemiesinlevel = item.enemy;
-                    totalenemy = totalEnemiesinlevel;
                     GameRecord.Enemyperwave = Enemeyperwave;
                     GameRecord.Totalenemy = totalEnemiesinlevel;
                     Debug.Log("total eneumies" + totalEnemiesinlevel);

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Movment_Control : MonoBehaviour {
     bool isforward, isback, isforwardright, isforwardleft, isbackright, isbackleft, isrotateright, isrotateleft;
-    float speed = 10f,speedr=0.1f;
+    float speed = 10f;
     public GameObject[] Tanks;
 
     /// <summary>
