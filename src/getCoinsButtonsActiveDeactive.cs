@@ -1,18 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Finds the Unityaddsimplementation at start. The reference is not used elsewhere in this class.
+/// Finds the GoogleMobileAdsImplement at start. The reference is not used elsewhere in this class.
 /// </summary>
 public class getCoinsButtonsActiveDeactive : MonoBehaviour {
 
 
 
-    private Unityaddsimplementation _refUnityAd;
+    private GoogleMobileAdsImplement _refGoogleMobileAdsImplement;
 
     // Use this for initialization
     void Start () {
 
-        _refUnityAd = FindObjectOfType<Unityaddsimplementation>();
+        _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
     }
 	
 	// Update is called once per frame
