@@ -18,7 +18,7 @@ public class GameConstants : MonoBehaviour {
 			// that survives scene loads.
 			if (!_instance)
 			{
-				_instance = FindObjectOfType(typeof(GameConstants)) as GameConstants;
+				_instance = FindObjectOfType<GameConstants>();
 				
 				if (!_instance)
 				{

@@ -20,7 +20,7 @@ public class StartGamescript : MonoBehaviour {
 			_referenceforsoundmanager.OnButtonClick ();
 		}
 			GameObject gameObject_Splashscreen;
-			gameObject_Splashscreen= (GameObject)Instantiate(Resources.Load("Splashscreen"),new Vector3(0,0,0), Quaternion.Euler(0,0,0))as GameObject;
+			gameObject_Splashscreen= Instantiate(Resources.Load("Splashscreen"),new Vector3(0,0,0), Quaternion.Euler(0,0,0)) as GameObject;
 			// Throws if there is no object named "Canvas" or no "Splashscreen" prefab in
 			// Resources.
 			gameObject_Splashscreen.transform.parent=GameObject.Find ("Canvas").transform;

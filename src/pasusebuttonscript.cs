@@ -24,8 +24,8 @@ public class pasusebuttonscript : MonoBehaviour
 	{
 		// Needs an object tagged SoundManager when this starts, otherwise the lookup throws.
 		_referenceforsoundmanager = GameObject.FindGameObjectWithTag ("SoundManager").GetComponent<SoundManager>();
-		_refenemycontroller = FindObjectOfType (typeof(Enemycontroller)) as Enemycontroller;
-		_refGoogleMobileAdsImplement = FindObjectOfType (typeof(GoogleMobileAdsImplement)) as GoogleMobileAdsImplement;
+		_refenemycontroller = FindObjectOfType<Enemycontroller>();
+		_refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
 
 	}
 	

@@ -15,7 +15,7 @@ public class screenhandler : MonoBehaviour {
 		// Needs an object tagged SoundManager when this starts, otherwise the lookup throws.
 		_referenceforsoundmanager = GameObject.FindGameObjectWithTag ("SoundManager").GetComponent<SoundManager>();
 		// May be null; every ad call below checks for that first.
-		_refGoogleMobileAdsImplement = FindObjectOfType (typeof(GoogleMobileAdsImplement)) as GoogleMobileAdsImplement;
+		_refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
 	}
 	
 	/// <summary>

@@ -105,7 +105,7 @@ public class translate_enemy : MonoBehaviour {
 	public void hitingplayer() {
 		// Aims at playerposition, which only Update refreshes, so a shot before the first active
 		// frame aims at the origin.
-		newBullet = (GameObject)Instantiate(Bulletenemy.gameObject, transform.position, transform.rotation)as GameObject;
+		newBullet = Instantiate(Bulletenemy.gameObject, transform.position, transform.rotation) as GameObject;
 		newBullet.transform.LookAt(playerposition);
 		newBullet.gameObject.GetComponent<Enemybullet>().setPos(playerposition + newposition);
 		// Stops firing after totalsecond shots (1000), no matter how much time has passed.
@@ -151,7 +151,7 @@ public class translate_enemy : MonoBehaviour {
 			_refenemycontroller.EnemyDied();
 			// The effect is parented to the enemy only to copy its position, then detached so it
 			// outlives the Destroy below.
-			blastpartical=(GameObject)Instantiate(blastpartical,new Vector3(0,0,0), Quaternion.Euler(0,0,0))as GameObject;
+			blastpartical=Instantiate(blastpartical,new Vector3(0,0,0), Quaternion.Euler(0,0,0)) as GameObject;
 			blastpartical.transform.parent=this.gameObject.transform;
 			blastpartical.transform.localPosition= new Vector3(0,0,0);
 			blastpartical.transform.parent=null;
