@@ -37,7 +37,7 @@ public class Enemycontroller : MonoBehaviour
 
                 // Levels 1-10, 11-20 and 21-30 map to missions 1, 2 and 3; a level outside 1-30
                 // sets no counts but still calls Generate_enemy.
-                if (GameRecord.Selectedlevel > 0 && GameRecord.Selectedlevel <= 10)
+                if (GameRecord.Selectedlevel > 0 && GameRecord.Selectedlevel <= GameRecord.LevelsPerMission)
                 {
                     GameRecord.SelectedMIssion = 1;
                     Enemeyperwave = item.Enemyperwave;
@@ -48,7 +48,7 @@ public class Enemycontroller : MonoBehaviour
                     Debug.Log("total enemy" + GameRecord.Totalenemy);
                     Debug.Log("Eenemyperwave" + Enemeyperwave);
                 }
-                else if (GameRecord.Selectedlevel > 10 && GameRecord.Selectedlevel <= 20)
+                else if (GameRecord.Selectedlevel > GameRecord.LevelsPerMission && GameRecord.Selectedlevel <= GameRecord.LevelsPerMission * 2)
                 {
 
                     GameRecord.SelectedMIssion = 2;
@@ -58,7 +58,7 @@ public class Enemycontroller : MonoBehaviour
                     GameRecord.Totalenemy = totalEnemiesinlevel;
                     Debug.Log("enemay" + totalEnemiesinlevel);
                 }
-                else if (GameRecord.Selectedlevel > 20 && GameRecord.Selectedlevel <= 30)
+                else if (GameRecord.Selectedlevel > GameRecord.LevelsPerMission * 2 && GameRecord.Selectedlevel <= GameRecord.totalLevels)
                 {
 
                     GameRecord.SelectedMIssion = 3;

@@ -39,16 +39,15 @@ public class Formissionselection : MonoBehaviour
             map2.gameObject.SetActive(false);
             map1.gameObject.SetActive(false);
         }
-        // Turns the global opened level into a position within the selected mission. This assumes
-        // 10 levels per mission, matching the hardcoded offsets below.
+        // Turns the global opened level into a position within the selected mission.
         int levelindex = GameRecord.Openedlevel;
         if (GameRecord.SelectedMIssion == 2)
         {
-            levelindex = levelindex - 10;
+            levelindex = levelindex - GameRecord.LevelsPerMission;
         }
         else if (GameRecord.SelectedMIssion == 3)
         {
-            levelindex = levelindex - 20;
+            levelindex = levelindex - GameRecord.LevelsPerMission * 2;
         }
         // Index 0 of maplevels is skipped, so level buttons are expected at indices 1 and up.
         for (int i = 1; i < maplevels.Length; i++)

@@ -333,7 +333,7 @@ public class Fortankselection : MonoBehaviour {
             _referenceforsoundmanager.OnButtonClick();
         }
 
-        if (index < 5)
+        if (index < GameRecord.totaltanks)
 
         {
             index++;

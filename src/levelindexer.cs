@@ -49,7 +49,7 @@ public class levelindexer : MonoBehaviour {
 
             else if (GameRecord.SelectedMIssion == 2)
             {
-                refformissionselection.GetlevelIndexNumber(indexNo + 10);
+                refformissionselection.GetlevelIndexNumber(indexNo + GameRecord.LevelsPerMission);
 
 
 
@@ -57,7 +57,7 @@ public class levelindexer : MonoBehaviour {
             }
             else if (GameRecord.SelectedMIssion == 3)
             {
-                refformissionselection.GetlevelIndexNumber(indexNo + 20);
+                refformissionselection.GetlevelIndexNumber(indexNo + GameRecord.LevelsPerMission * 2);
 
 
 

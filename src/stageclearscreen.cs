@@ -63,7 +63,7 @@ public class stageclearscreen : MonoBehaviour
         // levels still left, clearing level 20 raises OpenedMission to 3 and Openedlevel to 21.
         if (GameRecord.Selectedlevel == GameRecord.Openedlevel && GameRecord.Openedlevel < GameRecord.totalLevels) {
 
-            if (GameRecord.OpenedMission != GameRecord.totalsMission && GameRecord.Openedlevel == GameRecord.OpenedMission * 10)
+            if (GameRecord.OpenedMission != GameRecord.totalsMission && GameRecord.Openedlevel == GameRecord.OpenedMission * GameRecord.LevelsPerMission)
             {
 
                 GameRecord.OpenedMission++;
