@@ -30,12 +30,12 @@ public class Backtomenuafterstart : MonoBehaviour {
 
             _refGoogleMobileAdsImplement.ShowInterstitial ();
         }
-        GameObject temp1 = Instantiate (Resources.Load ("MainMenu"), new Vector3(0,0,0), Quaternion.Euler (0, 0, 0)) as GameObject;
+        GameObject mainmenu = Instantiate (Resources.Load ("MainMenu"), new Vector3(0,0,0), Quaternion.Euler (0, 0, 0)) as GameObject;
         // The parent is set before positioning, so the local position and scale below are relative
         // to the Canvas.
-        temp1.transform.parent = GameObject.Find ("Canvas").transform;
-        temp1.GetComponent<RectTransform> ().localPosition = new Vector3 (1F, 1F, 1F);
-        temp1.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
+        mainmenu.transform.parent = GameObject.Find ("Canvas").transform;
+        mainmenu.GetComponent<RectTransform> ().localPosition = new Vector3 (1F, 1F, 1F);
+        mainmenu.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
         if (mainimage != null) {
             mainimage.gameObject.SetActive (true);
         }

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class Changingscreens : MonoBehaviour {
-    GameObject new1;
+    GameObject screen1;
 
 	// Use this for initialization
 	void Start () {
@@ -21,11 +21,11 @@ public class Changingscreens : MonoBehaviour {
     public void SettingButton()
     {
     
-        GameObject temp1 = Instantiate (Resources.Load ("Settings"), new Vector3(0,0,0), Quaternion.Euler (0, 0, 0)) as GameObject;
-        temp1.transform.parent = GameObject.Find ("Canvas").transform;
-        temp1.GetComponent<RectTransform> ().localPosition = new Vector3 (1F, 1F, 1F);
-        temp1.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
-      new1= GameObject.Find("Screen1");
-        Destroy (new1.gameObject);
+        GameObject settings = Instantiate (Resources.Load ("Settings"), new Vector3(0,0,0), Quaternion.Euler (0, 0, 0)) as GameObject;
+        settings.transform.parent = GameObject.Find ("Canvas").transform;
+        settings.GetComponent<RectTransform> ().localPosition = new Vector3 (1F, 1F, 1F);
+        settings.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
+      screen1= GameObject.Find("Screen1");
+        Destroy (screen1.gameObject);
     }
 }

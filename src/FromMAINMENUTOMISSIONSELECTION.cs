@@ -6,7 +6,7 @@
 using UnityEngine;
 
 public class FromMAINMENUTOMISSIONSELECTION : MonoBehaviour {
-    private GameObject new1;
+    private GameObject mainmenu;
 	// Use this for initialization
 	void Start () {
 	
@@ -20,14 +20,14 @@ public class FromMAINMENUTOMISSIONSELECTION : MonoBehaviour {
     public void goButton()
     {
 
-        GameObject go1 = (GameObject)Instantiate(Resources.Load("MissionSelectionfinal"), new Vector3(0, 0, 0), Quaternion.Euler(new Vector3(0, 0, 0)));
-        go1.transform.parent = GameObject.Find("Canvas").transform;
+        GameObject missionselection = (GameObject)Instantiate(Resources.Load("MissionSelectionfinal"), new Vector3(0, 0, 0), Quaternion.Euler(new Vector3(0, 0, 0)));
+        missionselection.transform.parent = GameObject.Find("Canvas").transform;
         // Set after reparenting, because assigning transform.parent keeps the world position
         // instead of the local one.
-        go1.GetComponent<RectTransform>().localPosition = new Vector3(-0.777065f, -11f, 1f);
-        go1.GetComponent<RectTransform>().localScale = new Vector3(1.129506f, 1.129506f, 1f);
-        new1 = GameObject.Find("MainMenufullandfinal");
-        Destroy(new1.gameObject);
+        missionselection.GetComponent<RectTransform>().localPosition = new Vector3(-0.777065f, -11f, 1f);
+        missionselection.GetComponent<RectTransform>().localScale = new Vector3(1.129506f, 1.129506f, 1f);
+        mainmenu = GameObject.Find("MainMenufullandfinal");
+        Destroy(mainmenu.gameObject);
 
     }
 }

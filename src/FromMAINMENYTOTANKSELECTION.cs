@@ -5,7 +5,7 @@
 using UnityEngine;
 
 public class FromMAINMENYTOTANKSELECTION : MonoBehaviour {
-    private GameObject new1;
+    private GameObject mainmenu;
 
     // Use this for initialization
     void Start()
@@ -22,14 +22,14 @@ public class FromMAINMENYTOTANKSELECTION : MonoBehaviour {
     public void TankSelectionButton()
     {
 
-        GameObject go1 = (GameObject)Instantiate(Resources.Load("TankSelections"), new Vector3(0, 0, 0), Quaternion.Euler(new Vector3(0, 0, 0)));
-        go1.transform.parent = GameObject.Find("Canvas").transform;
+        GameObject tankselections = (GameObject)Instantiate(Resources.Load("TankSelections"), new Vector3(0, 0, 0), Quaternion.Euler(new Vector3(0, 0, 0)));
+        tankselections.transform.parent = GameObject.Find("Canvas").transform;
         // Applied after reparenting, because setting transform.parent preserves the world
         // position.
-        go1.GetComponent<RectTransform>().localPosition = new Vector3(1f,1f, 1f);
-        go1.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
-        new1 = GameObject.Find("MainMenufullandfinal");
-        Destroy(new1.gameObject);
+        tankselections.GetComponent<RectTransform>().localPosition = new Vector3(1f,1f, 1f);
+        tankselections.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+        mainmenu = GameObject.Find("MainMenufullandfinal");
+        Destroy(mainmenu.gameObject);
 
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class QuitScreen : MonoBehaviour {
 
-    GameObject new1;
+    GameObject screen1;
         // Use this for initialization
     void Start()
     {
@@ -20,18 +20,18 @@ public class QuitScreen : MonoBehaviour {
     {
         // Spawns the quit confirmation prefab from a Resources folder; the prefab must be named
         // "Quit" there.
-        GameObject _new = Instantiate(Resources.Load("Quit"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+        GameObject quitpanel = Instantiate(Resources.Load("Quit"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
 
         // Reparented under the Canvas so the UI renders, then position and scale are reset in that
         // parent's space.
-        _new.transform.parent = GameObject.Find("Canvas").transform;
-        _new.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);
-        _new.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
+        quitpanel.transform.parent = GameObject.Find("Canvas").transform;
+        quitpanel.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);
+        quitpanel.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
 
         // Removes the main screen so only the confirmation is shown; NoButton recreates it from
         // the "Screen1" prefab.
-        new1 = GameObject.Find("Screen1");
-        Destroy(new1.gameObject);
+        screen1 = GameObject.Find("Screen1");
+        Destroy(screen1.gameObject);
 
     }
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class QuitYEs : MonoBehaviour {
-    GameObject new1;
     // Use this for initialization
     void Start()
     {
@@ -25,14 +24,12 @@ public class QuitYEs : MonoBehaviour {
         {
             // Rebuilds the main screen that QuitScreen destroyed, under the name QuitScreen and
             // Changingscreens look up, then this confirmation panel removes itself.
-            GameObject _new = Instantiate(Resources.Load("Screen1"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
-            _new.name = "Screen1";
+            GameObject screen1 = Instantiate(Resources.Load("Screen1"), new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+            screen1.name = "Screen1";
 
-            _new.transform.parent = GameObject.Find("Canvas").transform;
-            _new.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);
-            _new.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
-
-            new1 = GameObject.Find("Screen1");
+            screen1.transform.parent = GameObject.Find("Canvas").transform;
+            screen1.GetComponent<RectTransform>().localPosition = new Vector3(1, 1, 1);
+            screen1.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
 
             Destroy(gameObject);
         }

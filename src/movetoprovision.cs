@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class movetoprovision : MonoBehaviour {
 
-	private GameObject new1;
+	private GameObject mainmenu;
 
 	// Use this for initialization
 	void Start () {
@@ -26,8 +26,8 @@ public class movetoprovision : MonoBehaviour {
 		beginMenuAuxiliarObject.GetComponent<RectTransform>().localScale = new Vector3(1,1,1);
 		// The main menu is looked up by name and must be active to be found; it is removed only
 		// after the new page exists.
-		new1 = GameObject.Find("MainMenufullandfinal");
-		Destroy(new1.gameObject);
+		mainmenu = GameObject.Find("MainMenufullandfinal");
+		Destroy(mainmenu.gameObject);
 
 	}
 
