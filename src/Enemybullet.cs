@@ -9,7 +9,7 @@ public class Enemybullet : MonoBehaviour
     bool flag;
     Vector3 playerpos;
     int index;
-    GameObject Setting;
+    GameObject bloodsplatter;
     UIController _referencecontroller;
     SoundManager _referencetosoundmanager;
     private float timeToDestroy = 0f;
@@ -39,20 +39,20 @@ public class Enemybullet : MonoBehaviour
             transform.position = Vector3.MoveTowards(transform.position, playerpos, Time.deltaTime * 100f);
             if (transform.position == playerpos)
             {
-                if (_referencetosoundmanager != null && Setting == null)
+                if (_referencetosoundmanager != null && bloodsplatter == null)
                 {
                     _referencetosoundmanager.enemybulletexplosion();
                 }
 
                 // The null check keeps the sound, the splatter and the damage to one per
                 // bullet even though the bullet rests at the target for several frames.
-                if (Setting == null)
+                if (bloodsplatter == null)
                 {
                     Debug.Log("done done done0");
-                    Setting = Instantiate(Resources.Load("BloodSplatter"), new Vector3(0f, 0f, 0f), Quaternion.Euler(0f, 0f, 0f)) as GameObject;
-                    Setting.transform.parent = GameObject.Find("Canvas").transform;
-                    Setting.GetComponent<RectTransform>().localPosition = new Vector3(1f, 1f, 1f);
-                    Setting.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
+                    bloodsplatter = Instantiate(Resources.Load("BloodSplatter"), new Vector3(0f, 0f, 0f), Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+                    bloodsplatter.transform.parent = GameObject.Find("Canvas").transform;
+                    bloodsplatter.GetComponent<RectTransform>().localPosition = new Vector3(1f, 1f, 1f);
+                    bloodsplatter.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
                     _referencecontroller.Damageplayer();
                 }
             }

@@ -401,21 +401,21 @@ public class GamePlayController : MonoBehaviour
     {
         // The position and rotation arguments are not used; the tank is placed by parenting to a
         // spawn point and resetting its local transform.
-        GameObject _new = Instantiate(Resources.Load(path), new Vector3(0, 0, 0), Quaternion.Euler(0, 360, 0)) as GameObject;
+        GameObject newtank = Instantiate(Resources.Load(path), new Vector3(0, 0, 0), Quaternion.Euler(0, 360, 0)) as GameObject;
         if (FindObjectOfType<GamePlayController>())
         {
             // Stores the spawned tank on the scene's controller so Update can move it.
-            FindObjectOfType<GamePlayController>().tank = _new;
+            FindObjectOfType<GamePlayController>().tank = newtank;
         }
 		// Missions 1, 2 and 3 use Tankpoint, Tankpoint2 and Tankpoint3; any other mission falls
 		// back to Tankpoint.
 		if (GameRecord.SelectedMIssion == 1)
 		{
-        _new.transform.parent = GameObject.Find("Tankpoint").transform;
-		_new.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-		_new.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+        newtank.transform.parent = GameObject.Find("Tankpoint").transform;
+		newtank.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+		newtank.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 
-		_new.transform.localRotation = Quaternion.identity;
+		newtank.transform.localRotation = Quaternion.identity;
 		GameObject _obj = GameObject.Find("Tankpoint");
 		// Returns the spawn point's Tankclass, adding one if it is missing.
 		Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
@@ -425,12 +425,12 @@ public class GamePlayController : MonoBehaviour
 		if (GameRecord.SelectedMIssion == 2)
 		{
 		
-			_new.transform.parent = GameObject.Find("Tankpoint2").transform;
+			newtank.transform.parent = GameObject.Find("Tankpoint2").transform;
 			
-			_new.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-			_new.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+			newtank.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+			newtank.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 			
-			_new.transform.localRotation = Quaternion.identity;
+			newtank.transform.localRotation = Quaternion.identity;
 			GameObject _obj = GameObject.Find("Tankpoint2");
 			Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 			return (_tank);
@@ -439,22 +439,22 @@ public class GamePlayController : MonoBehaviour
 		if (GameRecord.SelectedMIssion == 3)
 		{
 		
-			_new.transform.parent = GameObject.Find("Tankpoint3").transform;
+			newtank.transform.parent = GameObject.Find("Tankpoint3").transform;
 			
-			_new.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-			_new.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+			newtank.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+			newtank.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 			
-			_new.transform.localRotation = Quaternion.identity;
+			newtank.transform.localRotation = Quaternion.identity;
 			GameObject _obj = GameObject.Find("Tankpoint3");
 			Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 			return (_tank);
 		}
 
-		_new.transform.parent = GameObject.Find("Tankpoint").transform;
-		_new.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-		_new.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+		newtank.transform.parent = GameObject.Find("Tankpoint").transform;
+		newtank.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+		newtank.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 		
-		_new.transform.localRotation = Quaternion.identity;
+		newtank.transform.localRotation = Quaternion.identity;
 		GameObject _objr = GameObject.Find("Tankpoint");
 		Tankclass _tankr = _objr.GetComponent<Tankclass>() ? _objr.GetComponent<Tankclass>() : _objr.AddComponent<Tankclass>();
 		return (_tankr);
@@ -468,17 +468,17 @@ public class GamePlayController : MonoBehaviour
     /// </summary>
     public static Tankclass tankcreater(Tankdata data, string path, Vector3 position, Quaternion rotation)
     {
-        GameObject _new = Instantiate(Resources.Load(path), new Vector3(0, 0, 0), Quaternion.Euler(0, 360, 0)) as GameObject;
+        GameObject newtank = Instantiate(Resources.Load(path), new Vector3(0, 0, 0), Quaternion.Euler(0, 360, 0)) as GameObject;
         if (FindObjectOfType<GamePlayController>())
         {
-            FindObjectOfType<GamePlayController>().tank = _new;
+            FindObjectOfType<GamePlayController>().tank = newtank;
         }
                    
-        _new.transform.parent = GameObject.Find("Tankpoint").transform;
-        _new.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-        _new.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+        newtank.transform.parent = GameObject.Find("Tankpoint").transform;
+        newtank.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+        newtank.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
        
-        _new.transform.localRotation = Quaternion.identity;
+        newtank.transform.localRotation = Quaternion.identity;
         GameObject _obj = GameObject.Find("Tankpoint");
         Tankclass _tank = _obj.GetComponent<Tankclass>() ? _obj.GetComponent<Tankclass>() : _obj.AddComponent<Tankclass>();
 

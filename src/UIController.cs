@@ -33,12 +33,12 @@ public class UIController : MonoBehaviour
     public Slider slectedtankslider;
     public int playerhealth;
     Shaking _refshaking;
-    GamePlayController _reftext;
+    GamePlayController _refgameplaycontroller;
     public int Rewardpersec=25;
     // Use this for initialization
     void Start()
     {
-        _reftext = FindObjectOfType<GamePlayController>();
+        _refgameplaycontroller = FindObjectOfType<GamePlayController>();
         firebutton = GameObject.FindGameObjectWithTag("firebutton");
         _refGoogleMobileAdsImplement = FindObjectOfType<GoogleMobileAdsImplement>();
         _refshaking = FindObjectOfType<Shaking>();
