@@ -5,7 +5,7 @@ public class BloodSplattrAlpha : MonoBehaviour {
 
 	// Use this for initialization
     private Image _img;
-    private float temp = 2f;
+    private float timeleft = 2f;
     void Start()
     {
         _img = gameObject.GetComponent<Image>();
@@ -22,13 +22,13 @@ public class BloodSplattrAlpha : MonoBehaviour {
     {
         if(_img!=null)
         {
-            // The check runs before the decrement, so destruction lands on the frame after temp
-            // reaches zero.
-            if(temp<=0f)
+            // The check runs before the decrement, so destruction lands on the frame after
+            // timeleft reaches zero.
+            if(timeleft<=0f)
             {
                 Destroy(gameObject);
             }
-            temp -= Time.deltaTime;
+            timeleft -= Time.deltaTime;
         }
 	}
 

@@ -20,7 +20,7 @@ public class Camfluagevalue : MonoBehaviour {
     /// Coin balance to write back; purchased seeds it with the current balance, so any branch that
     /// does not charge leaves coins unchanged.
     /// </summary>
-    int temp;
+    int balance;
     public Text cam1;
     int cam1value;
     public Text cam2;
@@ -113,7 +113,7 @@ public class Camfluagevalue : MonoBehaviour {
     {
         // Example: 500 coins with index still 0 matches no branch, so 500 is written back
         // unchanged.
-        temp = GameRecord.silverCoins;
+        balance = GameRecord.silverCoins;
         if (index == 1)
         {
             Debug.Log("minu");
@@ -121,13 +121,13 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam1value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                // Example: 500 coins and a 300 price leave temp at 200.
-                temp = GameRecord.silverCoins - cam1value;
+                // Example: 500 coins and a 300 price leave balance at 200.
+                balance = GameRecord.silverCoins - cam1value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
             {
-                // The balance is not touched here; temp still holds it.
+                // The stored balance is not touched here; balance still holds it.
                 popup.gameObject.SetActive(true);
             }
         }
@@ -137,7 +137,7 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam2value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                temp = GameRecord.silverCoins - cam2value;
+                balance = GameRecord.silverCoins - cam2value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
@@ -151,7 +151,7 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam3value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                temp = GameRecord.silverCoins - cam3value;
+                balance = GameRecord.silverCoins - cam3value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
@@ -165,7 +165,7 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam4value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                temp = GameRecord.silverCoins - cam4value;
+                balance = GameRecord.silverCoins - cam4value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
@@ -179,7 +179,7 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam5value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                temp = GameRecord.silverCoins - cam5value;
+                balance = GameRecord.silverCoins - cam5value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
@@ -193,7 +193,7 @@ public class Camfluagevalue : MonoBehaviour {
             if (cam6value <= GameRecord.silverCoins)
             {
                 Debug.Log("befor" + GameRecord.silverCoins);
-                temp = GameRecord.silverCoins - cam6value;
+                balance = GameRecord.silverCoins - cam6value;
                 Debug.Log(GameRecord.silverCoins);
             }
             else
@@ -203,7 +203,7 @@ public class Camfluagevalue : MonoBehaviour {
         }
        
         // Single write of the new balance after whichever branch ran.
-        GameRecord.silverCoins=temp;
+        GameRecord.silverCoins=balance;
     }
     public void cross()
     {

@@ -93,16 +93,16 @@ public class Enemycontroller : MonoBehaviour
     {
         // More than 9 enemies in one wave clear the slots again mid-wave.
         ResetPosArray();
-        int temp = Random.Range(1, 10);
+        int slot = Random.Range(1, 10);
         if (isSlotAvailable)
         {
-            while (enemyPosAvailable[temp] == 1)
+            while (enemyPosAvailable[slot] == 1)
             {
-                temp = Random.Range(1, 10);
+                slot = Random.Range(1, 10);
             }
-            enemyPosAvailable[temp] = 1;
-            Debug.Log("Temp : " + temp);
-            return temp;
+            enemyPosAvailable[slot] = 1;
+            Debug.Log("Temp : " + slot);
+            return slot;
         }
         else
         {
@@ -113,9 +113,9 @@ public class Enemycontroller : MonoBehaviour
                 enemyPosAvailable[i] = 0;
             }
             isSlotAvailable = true;
-            enemyPosAvailable[temp] = 1;
-            Debug.Log("Temp : " + temp);
-            return temp;
+            enemyPosAvailable[slot] = 1;
+            Debug.Log("Temp : " + slot);
+            return slot;
         }
     }
     /// <summary>

@@ -33,7 +33,7 @@ public class Fortankselection : MonoBehaviour {
     /// Copies index after every arrow press and is the value Tankselected stores. It starts at 1 to
     /// match the tank that Start shows first.
     /// </summary>
-    private int temp = 1;
+    private int browsedtank = 1;
     /// <summary>
     /// Base stat for each tank. Every slider and label value is this base plus a fixed offset: for
     /// example, Tank3 = 60 gives a speed of 75 and a shoot value of 72.
@@ -201,12 +201,12 @@ public class Fortankselection : MonoBehaviour {
 
 
     /// <summary>
-    /// Writes the browsed tank number (through temp) into the static GameRecord.SelectedTank, which
-    /// the marker check in Update compares against.
+    /// Writes the browsed tank number (through browsedtank) into the static
+    /// GameRecord.SelectedTank, which the marker check in Update compares against.
     /// </summary>
     public void Tankselected()
     {
-        GameRecord.SelectedTank = temp;
+        GameRecord.SelectedTank = browsedtank;
         Debug.Log("selectedtank " + GameRecord.SelectedTank);
 
     }
@@ -316,8 +316,8 @@ public class Fortankselection : MonoBehaviour {
             _referenceforsoundmanager.OnButtonClick();
         }
 
-        // Deactivates the panel rather than destroying it, so index and temp keep their values if
-        // it is shown again. Start does not run a second time for the same component.
+        // Deactivates the panel rather than destroying it, so index and browsedtank keep their
+        // values if it is shown again. Start does not run a second time for the same component.
         transform.gameObject.SetActive(false);
 
     }
@@ -352,7 +352,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price1.ToString();
                 GameRecord.TankSpeed = Tank1 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
 
             }
 
@@ -370,8 +370,8 @@ public class Fortankselection : MonoBehaviour {
                 // Like every tank, tank 2 stores its displayed speed, base plus 15, as TankSpeed.
                 GameRecord.TankSpeed = Tank2 + 15;
                 GameRecord.Tankhealth = 100;
-                // temp follows index, so Tankselected stores the tank now on screen.
-                temp = index;
+                // browsedtank follows index, so Tankselected stores the tank now on screen.
+                browsedtank = index;
             }
             else if (index == 3)
             {
@@ -388,7 +388,7 @@ public class Fortankselection : MonoBehaviour {
                 // reads 70, and TankSpeed becomes 75.
                 GameRecord.TankSpeed = Tank3 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 4)
             {
@@ -403,7 +403,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price4.ToString();
                 GameRecord.TankSpeed = Tank4 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 5)
             {
@@ -418,7 +418,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price5.ToString();
                 GameRecord.TankSpeed = Tank5 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
 
         }
@@ -462,7 +462,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price1.ToString();
                 GameRecord.TankSpeed = Tank1 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 2)
             {
@@ -477,7 +477,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price2.ToString();
                 GameRecord.TankSpeed = Tank2 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 3)
             {
@@ -492,7 +492,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price3.ToString();
                 GameRecord.TankSpeed = Tank3 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 4)
             {
@@ -507,7 +507,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price4.ToString();
                 GameRecord.TankSpeed = Tank4 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
             else if (index == 5)
             {
@@ -522,7 +522,7 @@ public class Fortankselection : MonoBehaviour {
                 tankprice_text.text = price5.ToString();
                 GameRecord.TankSpeed = Tank5 + 15;
                 GameRecord.Tankhealth = 100;
-                temp = index;
+                browsedtank = index;
             }
 
         }

@@ -17,7 +17,7 @@ public class UIController : MonoBehaviour
     public float Timerperlevel;
     public float Timeconsumedperlevel;
     public Text Timer;
-    int temp;
+    int levelminustank;
     int minutes;
     int seconds;       
     public GameObject stageclearpopup;
@@ -309,8 +309,8 @@ public class UIController : MonoBehaviour
             // The heavy hit, 50 to the tank and 70 to the crew, happens only when level minus tank
             // is 4, 10, 15 or 20 and the level is a multiple of the tank. For example, level 6
             // with tank 2 gives 4, and 6 % 2 is 0.
-            temp = GameRecord.Selectedlevel - GameRecord.SelectedTank;
-            if (temp == 4 || temp == 10 || temp == 15 || temp == 20)
+            levelminustank = GameRecord.Selectedlevel - GameRecord.SelectedTank;
+            if (levelminustank == 4 || levelminustank == 10 || levelminustank == 15 || levelminustank == 20)
             {
                 if (GameRecord.Selectedlevel % GameRecord.SelectedTank == 0)
                 {

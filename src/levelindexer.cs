@@ -10,7 +10,7 @@ public class levelindexer : MonoBehaviour {
     public int indexNo; // i am holding track of index number
     Formissionselection refformissionselection;
 
-    private int temp;
+    private int levelminustank;
 
     public GameObject Warning_Text;
     public GameObject Ammunitionwarning;
@@ -71,9 +71,9 @@ public class levelindexer : MonoBehaviour {
 
                 // Example: level 8 with tank 4 gives a difference of 4, and 8 % 4 = 0, so the
                 // warning shows.
-                temp = GameRecord.Selectedlevel - GameRecord.SelectedTank;
+                levelminustank = GameRecord.Selectedlevel - GameRecord.SelectedTank;
 
-                if(temp==4 ||temp==10||temp==15||temp==20)
+                if(levelminustank==4 ||levelminustank==10||levelminustank==15||levelminustank==20)
                 {
                    
                     if(GameRecord.Selectedlevel%GameRecord.SelectedTank==0)

@@ -19,7 +19,7 @@ public class translate_enemy : MonoBehaviour {
 	Vector3 playerposition;
 	Vector3 thisposition;
 
-	int temp = 0;
+	int levelminustank = 0;
 
 	float maxweight = 20f;
 	int totalsecond = 1000;
@@ -56,8 +56,8 @@ public class translate_enemy : MonoBehaviour {
 		// Only tanks numbered below 5 get a firing schedule; for any other tank this enemy never
 		// shoots.
 		if (GameRecord.SelectedTank < 5) {
-			temp = GameRecord.Selectedlevel - GameRecord.SelectedTank;
-			if (temp == 4 || temp == 10 || temp == 15 || temp == 20) {
+			levelminustank = GameRecord.Selectedlevel - GameRecord.SelectedTank;
+			if (levelminustank == 4 || levelminustank == 10 || levelminustank == 15 || levelminustank == 20) {
 				// The Selectedlevel % SelectedTank test throws DivideByZeroException when
 				// SelectedTank is 0.
 				if (GameRecord.Selectedlevel % GameRecord.SelectedTank == 0) {
