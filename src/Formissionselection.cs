@@ -7,7 +7,6 @@ using UnityEngine.UI;
 public class Formissionselection : MonoBehaviour
 {
     public const string path = "Items";
-    int iindexno;
     int missionindex;
     public GameObject map1;
     public GameObject map2;
@@ -98,11 +97,10 @@ public class Formissionselection : MonoBehaviour
             Gotomission.gameObject.SetActive(true);
         }
         Debug.Log("Index recieved in CareerScreen is : " + index);
-        iindexno = index;
         LevelContainer levelContainer = LevelContainer.Load(path);
         foreach (level item in levelContainer.levels)
         {
-            if (iindexno == item.name)
+            if (index == item.name)
             {
                 Emenycount_text.text = item.enemy.ToString();
                 // Time is Time per enemy plus 12 seconds per enemy. Example: 5 enemies with Time 8

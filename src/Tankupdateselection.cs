@@ -10,7 +10,6 @@ using UnityEngine.UI;
 public class Tankupdateselection : MonoBehaviour { 
 
 	public const string path = "Items";
-	int iindexno;
 	public GameObject map1;
 	public GameObject map2;
 
@@ -102,14 +101,13 @@ public class Tankupdateselection : MonoBehaviour {
 
 		Debug.Log ("Index recieved in CareerScreen is : " +  index);
 		
-		iindexno = index ;
 		
 		LevelContainer levels = LevelContainer.Load(path);
 		
 		
 		foreach (level Level in levels.levels)
 		{
-			if(iindexno == Level.name)
+			if(index == Level.name)
 			{
 				Emenycount_text.text = Level.enemy.ToString();
 				TimeCounter_text.text = Level.Time.ToString();

@@ -8,7 +8,6 @@ using UnityEngine.UI;
 public class missionselector : MonoBehaviour {
 
 
-    private int missionindex;
 
     public GameObject lock1;
     public GameObject lock2;
@@ -45,12 +44,11 @@ public class missionselector : MonoBehaviour {
 
     public void Btn_Mission(int index)
     {
-        missionindex = index;
         
         // A mission can be chosen only when its index is not greater than OpenedMission.
-        if (GameRecord.OpenedMission >= missionindex)
+        if (GameRecord.OpenedMission >= index)
         {
-           GameRecord.SelectedMIssion = missionindex;
+           GameRecord.SelectedMIssion = index;
            
 
             if(_refscreenhandler!=null)

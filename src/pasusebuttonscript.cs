@@ -12,7 +12,6 @@ public class pasusebuttonscript : MonoBehaviour
 	public UnityEngine.UI.Text TotalEnemy;
 	public UnityEngine.UI.Text RemainingEnemy;
 	public UnityEngine.UI.Text remainingbulletstext;
-	private int temp;
 	private SoundManager _referenceforsoundmanager;
 	private GoogleMobileAdsImplement _refGoogleMobileAdsImplement;
 	

@@ -34,13 +34,10 @@ public class stageclearscreen : MonoBehaviour
     private int goldcoinsachieve;
     public Text levelsilvera;
     public Text levelgolda;
-    private int tempfinalvaluesilver;
-    private int tempfinalgoldvalue;
     UIController _referenceUIcontroller;
     Enemycontroller _refenemycontroller;
     SoundManager _referenceforsoundmanager;
     Formissionselection _refernetemp;
-    int temp=0;
     GoogleMobileAdsImplement _refGoogleMobileAdsImplement;
 
 
@@ -97,13 +94,10 @@ public class stageclearscreen : MonoBehaviour
         Totalcreditgold.text = GameRecord.goldCoins.ToString();
         // The rewards are written back into GameRecord here, so each Start of this screen adds
         // them again. The total labels then show the new balances.
-        tempfinalvaluesilver = GameRecord.silverCoins + silvercoinsachieve;
-        GameRecord.silverCoins = tempfinalvaluesilver;
-        tempfinalgoldvalue = GameRecord.goldCoins + goldcoinsachieve;
-        GameRecord.goldCoins = tempfinalgoldvalue;
+        GameRecord.silverCoins += silvercoinsachieve;
+        GameRecord.goldCoins += goldcoinsachieve;
         TotalSilverCredittext.text = GameRecord.silverCoins.ToString();
         TotalGoldCredittext.text = GameRecord.goldCoins.ToString();
-       temp=  GameRecord.GameReward+200;
 
     }
     /// <summary>

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 public class valuedisplay : MonoBehaviour
 {
 
-    private int temp;
     public GameObject popup;
     private int index;
     private int instialvalue;
