@@ -86,57 +86,57 @@ public class Tanksupdates : MonoBehaviour {
 		iindexno = index ;
 		
 		// Reloaded from the "Updates" resource on each selection.
-		UpdateContainers Update = UpdateContainers.Load(path);
+		UpdateContainers updateContainers = UpdateContainers.Load(path);
 		
 		
-		foreach (Upates Updates in Update.Upates)
+		foreach (Upates item in updateContainers.Upates)
 		{
 			// The four blocks under each index share one condition, so only the last one to run
 			// counts.
 			if(index==1)
 			{
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot;
-					firevalue.value = Updates.fire;
-					visionvalue.value = Updates.speed;
-					protectionvalue.value = Updates.protection;
-					pricevalue = Updates.price;
+					shootvalue.value =item.shoot;
+					firevalue.value = item.fire;
+					visionvalue.value = item.speed;
+					protectionvalue.value = item.protection;
+					pricevalue = item.price;
 					
 					
 				}
 				// This block does not set a price, but the block after it does, so the price still
 				// updates.
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot;
-					firevalue.value = Updates.fire;
-					visionvalue.value = Updates.speed;
-					protectionvalue.value = Updates.protection;
+					shootvalue.value =item.shoot;
+					firevalue.value = item.fire;
+					visionvalue.value = item.speed;
+					protectionvalue.value = item.protection;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot;
-					firevalue.value = Updates.fire;
-					visionvalue.value = Updates.speed;
-					protectionvalue.value = Updates.protection;
-					pricevalue = Updates.price;
+					shootvalue.value =item.shoot;
+					firevalue.value = item.fire;
+					visionvalue.value = item.speed;
+					protectionvalue.value = item.protection;
+					pricevalue = item.price;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot;
-					firevalue.value = Updates.fire;
-					visionvalue.value = Updates.speed;
-					protectionvalue.value = Updates.protection;
-					pricevalue = Updates.price;
+					shootvalue.value =item.shoot;
+					firevalue.value = item.fire;
+					visionvalue.value = item.speed;
+					protectionvalue.value = item.protection;
+					pricevalue = item.price;
 					
 					
 				}
@@ -144,47 +144,47 @@ public class Tanksupdates : MonoBehaviour {
 			// Tier 2 adds 10 to each stat and 20 to the price: a base price of 100 becomes 120.
 			if(index==2)
 			{
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot +10;
-					firevalue.value = Updates.fire + 10;
-					visionvalue.value = Updates.speed + 10;
-					protectionvalue.value = Updates.protection + 10;
-					pricevalue = Updates.price + 20;
+					shootvalue.value =item.shoot +10;
+					firevalue.value = item.fire + 10;
+					visionvalue.value = item.speed + 10;
+					protectionvalue.value = item.protection + 10;
+					pricevalue = item.price + 20;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 10;
-					firevalue.value = Updates.fire + 10;
-					visionvalue.value = Updates.speed + 10;
-					protectionvalue.value = Updates.protection + 10;
-					pricevalue = Updates.price + 20;
+					shootvalue.value =item.shoot + 10;
+					firevalue.value = item.fire + 10;
+					visionvalue.value = item.speed + 10;
+					protectionvalue.value = item.protection + 10;
+					pricevalue = item.price + 20;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 10;
-					firevalue.value = Updates.fire + 10;
-					visionvalue.value = Updates.speed + 10;
-					protectionvalue.value = Updates.protection + 10;
-					pricevalue = Updates.price + 20;
+					shootvalue.value =item.shoot + 10;
+					firevalue.value = item.fire + 10;
+					visionvalue.value = item.speed + 10;
+					protectionvalue.value = item.protection + 10;
+					pricevalue = item.price + 20;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 10;
-					firevalue.value = Updates.fire + 10;
-					visionvalue.value = Updates.speed + 10;
-					protectionvalue.value = Updates.protection + 10;
-					pricevalue = Updates.price + 20;
+					shootvalue.value =item.shoot + 10;
+					firevalue.value = item.fire + 10;
+					visionvalue.value = item.speed + 10;
+					protectionvalue.value = item.protection + 10;
+					pricevalue = item.price + 20;
 					
 					
 				}
@@ -192,47 +192,47 @@ public class Tanksupdates : MonoBehaviour {
 			// Tier 3 adds 20 to each stat and 50 to the price: 100 becomes 150.
 			if(index==3)
 			{
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot +20;
-					firevalue.value = Updates.fire + 20;
-					visionvalue.value = Updates.speed + 20;
-					protectionvalue.value = Updates.protection + 20;
-					pricevalue = Updates.price + 50;
+					shootvalue.value =item.shoot +20;
+					firevalue.value = item.fire + 20;
+					visionvalue.value = item.speed + 20;
+					protectionvalue.value = item.protection + 20;
+					pricevalue = item.price + 50;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 20;
-					firevalue.value = Updates.fire + 20;
-					visionvalue.value = Updates.speed + 20;
-					protectionvalue.value = Updates.protection + 20;
-					pricevalue = Updates.price + 50;
+					shootvalue.value =item.shoot + 20;
+					firevalue.value = item.fire + 20;
+					visionvalue.value = item.speed + 20;
+					protectionvalue.value = item.protection + 20;
+					pricevalue = item.price + 50;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 20;
-					firevalue.value = Updates.fire + 20;
-					visionvalue.value = Updates.speed + 20;
-					protectionvalue.value = Updates.protection + 20;
-					pricevalue = Updates.price + 50;
+					shootvalue.value =item.shoot + 20;
+					firevalue.value = item.fire + 20;
+					visionvalue.value = item.speed + 20;
+					protectionvalue.value = item.protection + 20;
+					pricevalue = item.price + 50;
 					
 					
 				}
-				if (indexpurchase==Updates.name)
+				if (indexpurchase==item.name)
 				{
 					indexpurchaselobal = indexpurchase;
-					shootvalue.value =Updates.shoot + 20;
-					firevalue.value = Updates.fire + 20;
-					visionvalue.value = Updates.speed + 20;
-					protectionvalue.value = Updates.protection + 20;
-					pricevalue = Updates.price + 50;
+					shootvalue.value =item.shoot + 20;
+					firevalue.value = item.fire + 20;
+					visionvalue.value = item.speed + 20;
+					protectionvalue.value = item.protection + 20;
+					pricevalue = item.price + 50;
 					
 					
 				}

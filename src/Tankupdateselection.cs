@@ -43,14 +43,14 @@ public class Tankupdateselection : MonoBehaviour {
 			map2.gameObject.SetActive(false);
 		}
 		LevelContainer levels = LevelContainer.Load(path);
-		foreach (level Level in levels.levels)
+		foreach (level item in levels.levels)
 		{
 				// Before any choice is made, the panel shows the stats of level 1.
-				if(Level.name == 1)
+				if(item.name == 1)
 				{
-				Emenycount_text.text = Level.enemy.ToString();
-				TimeCounter_text.text = Level.Time.ToString();
-				RewardCounter_text.text = Level.reward.ToString();
+				Emenycount_text.text = item.enemy.ToString();
+				TimeCounter_text.text = item.Time.ToString();
+				RewardCounter_text.text = item.reward.ToString();
 				}
 		}
 	// Index 0 is skipped; icons are treated as 1-based level numbers.
@@ -105,13 +105,13 @@ public class Tankupdateselection : MonoBehaviour {
 		LevelContainer levels = LevelContainer.Load(path);
 		
 		
-		foreach (level Level in levels.levels)
+		foreach (level item in levels.levels)
 		{
-			if(index == Level.name)
+			if(index == item.name)
 			{
-				Emenycount_text.text = Level.enemy.ToString();
-				TimeCounter_text.text = Level.Time.ToString();
-				RewardCounter_text.text = Level.reward.ToString();
+				Emenycount_text.text = item.enemy.ToString();
+				TimeCounter_text.text = item.Time.ToString();
+				RewardCounter_text.text = item.reward.ToString();
 			}
 			
 			
