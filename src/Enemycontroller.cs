@@ -16,8 +16,8 @@ public class Enemycontroller : MonoBehaviour
     UIController _refUIcontroller;
     public int totalEnemiesinlevel = 0;
     public int currentEnemies = 0;
-    int die = 0;
-    int die1 = 0;
+    int killedinwave = 0;
+    int killed = 0;
     bool isSlotAvailable = false;
     int[] enemyPosAvailable = new int[10];
 
@@ -80,7 +80,7 @@ public class Enemycontroller : MonoBehaviour
         {
             if (_refUIcontroller != null)
             {
-                _refUIcontroller.enemyKilled = die1;
+                _refUIcontroller.enemyKilled = killed;
             }
         }
     }
@@ -235,11 +235,11 @@ public class Enemycontroller : MonoBehaviour
     public void EnemyDied()
     {
         currentEnemies = currentEnemies + 1;
-        die++;
-        die1++;
-        if (die == GameRecord.Enemyperwave || currentEnemies == totalEnemiesinlevel)
+        killedinwave++;
+        killed++;
+        if (killedinwave == GameRecord.Enemyperwave || currentEnemies == totalEnemiesinlevel)
         {
-            die = 0;
+            killedinwave = 0;
             if (currentEnemies == totalEnemiesinlevel)
             {
                 // stageclear is reached when the running death count equals the level total.
