@@ -7,7 +7,7 @@
 using UnityEngine;
 
 public class toggle_camera : MonoBehaviour {
-    private bool togglepressed;
+    private bool oldfirstandthirdperson;
     private Camera firstpersoncamera;
     private Camera thirdpersoncamera;
     private Camera minimap;
@@ -25,10 +25,10 @@ public class toggle_camera : MonoBehaviour {
 	public void isbuttonpressed () {
         firstpersoncamera.enabled = !firstpersoncamera.enabled;
             thirdpersoncamera.enabled = !thirdpersoncamera.enabled;
-        // togglepressed only holds one flag while the two are swapped.
-        togglepressed = GameRecord.firstandthirdperson;
+        // oldfirstandthirdperson holds one flag while the two are swapped.
+        oldfirstandthirdperson = GameRecord.firstandthirdperson;
         GameRecord.firstandthirdperson = GameRecord.firstpersononly ;
-        GameRecord.firstpersononly = togglepressed;
+        GameRecord.firstpersononly = oldfirstandthirdperson;
         // Turning the minimap off and back on in one call leaves it enabled.
         minimap.enabled = false;minimap.enabled = true;
         Debug.Log("firspersocameraon"+GameRecord.firstandthirdperson);

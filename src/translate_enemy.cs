@@ -10,7 +10,7 @@ public class translate_enemy : MonoBehaviour {
 
 	public  GameObject blastpartical;
 	GameObject newBullet;
-	float counter;
+	float fireinterval;
 	public GameObject Bulletenemy;
 	SoundManager _referenceforsoundmanager;
 	Enemycontroller _refenemycontroller;
@@ -21,12 +21,12 @@ public class translate_enemy : MonoBehaviour {
 
 	int levelminustank = 0;
 
-	float maxweight = 20f;
+	float baseinterval = 20f;
 	int totalsecond = 1000;
 
 	public GameObject firingpartical;
 
-	Vector3 newposition;
+	Vector3 aimoffset;
 
 	float speed = 2f;
 
@@ -44,7 +44,7 @@ public class translate_enemy : MonoBehaviour {
 		agent = GetComponent<NavMeshAgent>();
 		// Fixed random offset, up to 25 units on X and Z, added to every bullet's target, so shots
 		// land near the player rather than on it.
-		newposition = new Vector3(UnityEngine.Random.Range (-25f, 25f), 0, UnityEngine.Random.Range (-25f, 25f));
+		aimoffset = new Vector3(UnityEngine.Random.Range (-25f, 25f), 0, UnityEngine.Random.Range (-25f, 25f));
 		_referenceforsoundmanager = GameObject.FindGameObjectWithTag("SoundManager")?.GetComponent<SoundManager>();
 
 		_refenemycontroller = FindObjectOfType<Enemycontroller>();
@@ -61,22 +61,22 @@ public class translate_enemy : MonoBehaviour {
 				// The Selectedlevel % SelectedTank test throws DivideByZeroException when
 				// SelectedTank is 0.
 				if (GameRecord.Selectedlevel % GameRecord.SelectedTank == 0) {
-					// Integer division: at level 3, 30 / 3 adds 10, so the interval is 30 plus a
-					// random whole 0 to 4 seconds; from level 31 it adds 0.
-					counter = maxweight + 1f;
-					counter = counter + Random.Range (0, 5);
-					InvokeRepeating ("hitingplayer", 1, counter);
+					// The interval is 21 seconds plus a random whole 0 to 4; the other branches add
+					// 30 / Selectedlevel in integer division instead, 10 at level 3.
+					fireinterval = baseinterval + 1f;
+					fireinterval = fireinterval + Random.Range (0, 5);
+					InvokeRepeating ("hitingplayer", 1, fireinterval);
 				} else {
 					// With Selectedlevel 0, 30 / Selectedlevel throws DivideByZeroException.
-					counter = maxweight + (30 / GameRecord.Selectedlevel);
-					counter = counter + Random.Range (0, 5);
-					InvokeRepeating ("hitingplayer", 1, counter);
+					fireinterval = baseinterval + (30 / GameRecord.Selectedlevel);
+					fireinterval = fireinterval + Random.Range (0, 5);
+					InvokeRepeating ("hitingplayer", 1, fireinterval);
 				}
 			}
 			else{
-				counter = maxweight + (30 / GameRecord.Selectedlevel);
-				counter = counter + Random.Range (0, 5);
-				InvokeRepeating ("hitingplayer", 1, counter);
+				fireinterval = baseinterval + (30 / GameRecord.Selectedlevel);
+				fireinterval = fireinterval + Random.Range (0, 5);
+				InvokeRepeating ("hitingplayer", 1, fireinterval);
 			}
 		}
 	}
@@ -107,7 +107,7 @@ public class translate_enemy : MonoBehaviour {
 		// frame aims at the origin.
 		newBullet = Instantiate(Bulletenemy.gameObject, transform.position, transform.rotation) as GameObject;
 		newBullet.transform.LookAt(playerposition);
-		newBullet.gameObject.GetComponent<Enemybullet>().setPos(playerposition + newposition);
+		newBullet.gameObject.GetComponent<Enemybullet>().setPos(playerposition + aimoffset);
 		// Stops firing after totalsecond shots (1000), no matter how much time has passed.
 		if(sec < totalsecond){
 			sec++;
