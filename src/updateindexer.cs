@@ -13,7 +13,7 @@ public class updateindexer : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        _reffortankupdate = FindObjectOfType<Tanksupdates>()?.GetComponent<Tanksupdates>();
+        _reffortankupdate = FindObjectOfType<Tanksupdates>();
 
     }
 	
