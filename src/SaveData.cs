@@ -64,8 +64,6 @@ public class SaveData {
         settings.XmlResolver = null;
         using XmlReader reader = XmlReader.Create(stream, settings);
         TankContainer container = serializer.Deserialize(reader) as TankContainer;
-        reader.Close();
-        stream.Close();
         return container;
     }
 
